@@ -1,0 +1,9 @@
+namespace Contracts.Utility;
+
+public interface IUpdateCheckService
+{
+    /// <summary>
+    /// The caller passes its own version string, such as TorviTraVersion, to compare against.
+    /// </summary>
+    Task<UpdateCheckResult> CheckForUpdateAsync(string currentVersion, CancellationToken cancellationToken);
+}
