@@ -11,5 +11,5 @@ public interface ICentralServices : IDisposable
     ILogService InternalLogService { get; }
     IAuthService AuthService { get; }
     IUpdateCheckService UpdateCheckService { get; }
-    string TorviTraVersion { get; }
+    string IXRARIXSyncVersion { get; }
 }

@@ -1,6 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
-using Contracts.Auth.AuthTypes;
+using static Contracts.Auth.AuthTypes;
 
 namespace Contracts.Auth;
 

@@ -1,5 +1,5 @@
 using Contracts.Auth;
-using Contracts.Auth.AuthTypes;
+using static Contracts.Auth.AuthTypes;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -31,7 +31,7 @@ namespace UtilityLib.Auth
             var accessToken = authResult.accessToken;
             // A missing token is reported before any licence lookup is tried.
             if (string.IsNullOrEmpty(accessToken))
-                return new LicenceCheckResult(false, LicenceResult.TokenLookupFailed);
+                return new LicenceCheckResult(false, LicenceResult.UserNotAuthenticated);
 
             bool authorised;
             try
@@ -44,11 +44,11 @@ namespace UtilityLib.Auth
             }
             catch
             {
-                return new LicenceCheckResult(false, LicenceResult.PermissionLookUpFailed);
+                return new LicenceCheckResult(false, LicenceResult.FailedToCheck);
             }
 
 
-            return new LicenceCheckResult(authorised, authorised ? LicenceResult.Allowed : LicenceResult.NotAllowed);
+            return new LicenceCheckResult(authorised, authorised ? LicenceResult.Valid : LicenceResult.Invalid);
         }
 
         /// <inheritdoc />

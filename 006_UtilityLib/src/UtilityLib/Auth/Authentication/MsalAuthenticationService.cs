@@ -9,7 +9,7 @@ using Microsoft.Identity.Client.Extensions.Msal;
 using Microsoft.IdentityModel.Abstractions;
 using Contracts.Logging;
 using Contracts.Auth;
-using Contracts.Auth.AuthTypes;
+using static Contracts.Auth.AuthTypes;
 
 namespace UtilityLib.Auth.Authentication
 {
@@ -77,7 +77,7 @@ namespace UtilityLib.Auth.Authentication
                 // Silent-only callers get a failure instead of a browser prompt.
                 if (silentOnly)
                 {
-                    return new LoginAuthResultWithToken(false, LoginResult.GeneralError, string.Empty);
+                    return new LoginAuthResultWithToken(false, LoginResult.InteractiveLoginRequired, string.Empty);
                 }
                 
                 var successFilePath = string.Empty;
@@ -102,12 +102,12 @@ namespace UtilityLib.Auth.Authentication
             }
             catch (Exception)
             {
-                return new LoginAuthResultWithToken(false, LoginResult.GeneralError, string.Empty);
+                return new LoginAuthResultWithToken(false, LoginResult.Failed, string.Empty);
             }            
             // An empty access token counts as failure even when no exception was raised.
             var result = !string.IsNullOrEmpty(authenticationResult.AccessToken);
 
-            return new LoginAuthResultWithToken(result, result ? LoginResult.Success : LoginResult.GeneralError, authenticationResult.AccessToken);
+            return new LoginAuthResultWithToken(result, result ? LoginResult.Success : LoginResult.Failed, authenticationResult.AccessToken);
         }
 
         /// <summary>

@@ -89,8 +89,7 @@ namespace UtilityLib.Auth.Authorisation
         }
 
         /// <summary>
-        /// Any failure while writing, such as a missing directory, is reported as false instead of
-        /// thrown.
+        /// Any failure while writing is reported as false instead of thrown.
         /// </summary>
         public async Task<bool> SaveUserLicenceSettings(Contracts.Auth.UserLicenceSettings userLicenceSettings)
         {
@@ -112,6 +111,7 @@ namespace UtilityLib.Auth.Authorisation
             var json = JsonSerializer.Serialize(settings, new JsonSerializerOptions { WriteIndented = true });
 
             // Overwrites the whole file, so only the most recent accepted type is kept.
+            Directory.CreateDirectory(Path.GetDirectoryName(_settingsPath)!);
             await File.WriteAllTextAsync(_settingsPath, json);
         }
 
