@@ -16,7 +16,6 @@ using Document = Autodesk.Revit.DB.Document;
 using MteLib.Services;
 using WpfUiLib.controls;
 using WpfUiLib.viewModels;
-using MteLib.Services.ApiCacheSystem;
 
 
 namespace RaltaVex.commands;

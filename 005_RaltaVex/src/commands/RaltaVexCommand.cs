@@ -6,7 +6,6 @@ using System;
 using System.Windows;
 using System.Windows.Interop;
 using Autodesk.Revit.UI.Events;
-using MteLib.SharedModel;
 using MteLib.Services;
 using RevitLib.Services;
 using RevitLib.Services.RoomsAndSpaces;
@@ -15,7 +14,6 @@ using Contracts.Auth;
 using Contracts.MTE;
 using Contracts.Revit;
 using System.Security.Policy;
-using MteLib.Services.ApiCacheSystem;
 using WpfUiLib.windows;
 using Contracts.Utility;
 
