@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Contracts.Auth;
-using Contracts.Auth.AuthTypes;
+using static Contracts.Auth.AuthTypes;
 using Contracts.Logging;
 using Contracts.Revit;
 using Contracts.Utility;
@@ -278,7 +278,7 @@ public partial class WelcomeViewModel : ViewModelBase
             case SaveAsErrorType.FileAlreadyExists:
                 _logService.AddErrorLog("Failed to save a copy of the model - file already exists. Please select a different file name or location.");
                 break;
-            case SaveAsErrorType.SaveAsOperationFailed:
+            case SaveAsErrorType.SaveOperationFailed:
                 _logService.AddErrorLog("Failed to save the copy of the model. Please try again.");
                 break;
             default:
@@ -288,7 +288,7 @@ public partial class WelcomeViewModel : ViewModelBase
     }
 
     /// <summary>
-    /// With silentOnly set, success means an existing session was found. FailedUserNotLoggedIn is
+    /// With silentOnly set, success means an existing session was found. InteractiveLoginRequired is
     /// the expected startup outcome and is logged as plain info, not as an error.
     /// </summary>
     private void AddLoginResultLog(LoginAuthResult authResult, bool silentOnly)
@@ -306,7 +306,7 @@ public partial class WelcomeViewModel : ViewModelBase
         }
         else
         {
-            if (authResult.result == LoginResult.FailedUserNotLoggedIn)
+            if (authResult.result == LoginResult.InteractiveLoginRequired)
             {
                 _logService.AddLog("You are not already logged in. Please log in.");
             }
@@ -323,15 +323,15 @@ public partial class WelcomeViewModel : ViewModelBase
     /// </summary>
     private void AddCheckLicenceResultLog(LicenceCheckResult licenceResult)
     {
-        if (licenceResult.result == LicenceResult.FailedInvalidUser)
+        if (licenceResult.result == LicenceResult.UserNotAuthenticated)
         {
             _logService.AddErrorLog("Failed to re-authenticate user. Please log in again.");
         }
-        else if (licenceResult.result == LicenceResult.FailedNoActiveLicence)
+        else if (licenceResult.result == LicenceResult.Invalid)
         {
             _logService.AddWarningLog("This add-in requires an active licence. To buy one, ", "https://register.example/register-interest?utm_source=product", "register your interest here.", " To use an existing licence, update it or contact your administrator.");
         }
-        else if (licenceResult.result == LicenceResult.FailedConnectionIssue)
+        else if (licenceResult.result == LicenceResult.FailedToCheck)
         {
             _logService.AddErrorLog("An error occurred when trying to check your licence. Please check your internet connection and try again.");
         }

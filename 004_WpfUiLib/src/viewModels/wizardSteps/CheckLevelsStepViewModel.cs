@@ -14,10 +14,10 @@ namespace WpfUiLib.viewModels.wizardSteps
         private readonly ILevelService _levelService;
         public CheckLevelsStepViewModel(ILevelService levelService, ILogService logService)
             : base(logService,
-                stepTitle: "Identify Floor Plans",
-                stepDescription: "Identifies all floor plans and levels in the model, defining the building’s vertical structure as the starting point for Energy Analytical Model creation.",
-                startButtonText: "Identify Floor Plans",
-                startButtonDescription: "Detects floor plans and levels defined in the model.")
+                title: "Identify Floor Plans",
+                description: "Identifies all floor plans and levels in the model, defining the building’s vertical structure as the starting point for Energy Analytical Model creation.",
+                sidebarTitle: "Identify Floor Plans",
+                sidebarDescription: "Detects floor plans and levels defined in the model.")
         {
             _levelService = levelService;
         }

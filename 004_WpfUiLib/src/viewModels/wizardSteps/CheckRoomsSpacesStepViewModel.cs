@@ -18,10 +18,10 @@ namespace WpfUiLib.viewModels.wizardSteps
         private readonly IRoomsAndSpacesService _roomsAndSpacesService;
         public CheckRoomsSpacesStepViewModel(IRoomsAndSpacesService roomsAndSpacesService, ILogService logService)
             : base(logService,
-                  stepTitle: "Detect Rooms & Spaces",
-                  stepDescription: DESCRIPTION,
-                  startButtonText: "Detect Rooms & Spaces",
-                  startButtonDescription: "Scans, detects, and tags rooms and spaces.")
+                  title: "Detect Rooms & Spaces",
+                  description: DESCRIPTION,
+                  sidebarTitle: "Detect Rooms & Spaces",
+                  sidebarDescription: "Scans, detects, and tags rooms and spaces.")
         {
             _roomsAndSpacesService = roomsAndSpacesService;
         }

@@ -28,10 +28,10 @@ namespace WpfUiLib.viewModels.wizardSteps
         public ExportModelStepViewModel(IDocumentService documentService,
             ISharedModelProducer modelProducer, ISharedModelConsumer modelConsumer, ILogService logService)
          : base(logService,
-                stepTitle: "Export",
-                stepDescription: DESCRIPTION,
-                startButtonText: "Export",
-                startButtonDescription: "Creates a file ready for IESVE import.")
+                title: "Export",
+                description: DESCRIPTION,
+                sidebarTitle: "Export",
+                sidebarDescription: "Creates a file ready for IESVE import.")
         {
             _documentService = documentService;
             _modelProducer = modelProducer;

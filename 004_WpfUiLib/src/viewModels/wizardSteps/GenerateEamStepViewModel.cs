@@ -14,10 +14,10 @@ namespace WpfUiLib.viewModels.wizardSteps
         private readonly IEamService _eamService;
         public GenerateEamStepViewModel(ILogService logService, IEamService eamService)
             : base(logService,
-                stepTitle: "Generate Energy Analytical Model",
-                stepDescription: "Generates the Energy Analytical Model, converting the detected floors, levels, rooms, and spaces into an analytical model suitable for energy performance analysis.",
-                startButtonText: "Generate Energy Analytical Model",
-                startButtonDescription: "Creates the Energy Analytical Model.")
+                title: "Generate Energy Analytical Model",
+                description: "Generates the Energy Analytical Model, converting the detected floors, levels, rooms, and spaces into an analytical model suitable for energy performance analysis.",
+                sidebarTitle: "Generate Energy Analytical Model",
+                sidebarDescription: "Creates the Energy Analytical Model.")
         {
             _eamService = eamService;
         }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using WpfUiLib.services;
-using static WpfUiLib.viewModels.wizardSteps.WizardStepViewModel;
 
 namespace WpfUiLib.viewModels.wizardSteps.prepareModelStepView
 {
