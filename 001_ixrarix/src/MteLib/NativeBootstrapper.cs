@@ -14,6 +14,7 @@ public static class NativeBootstrapper
     private const string MtePathEnvVar = "IXRARIX_REVIT_MTE_PATH"; // only for testing/development
 
     private static bool _initialized;
+    private static string? _mteDir; // where the resolver loads from; a retried Init re-points it
 
 
     [DllImport("kernel32.dll", SetLastError = true)]
@@ -34,11 +35,9 @@ public static class NativeBootstrapper
     {
         errMsg = "";
 
-        // Set before the work runs, so a failed attempt is never retried; later calls return true
-        // even after a failure.
+        // Set only once the work has succeeded, so a failed attempt is tried again on the next call.
         if (_initialized)
             return true;
-        _initialized = true;
 
         try
         {
@@ -71,6 +70,7 @@ public static class NativeBootstrapper
             // Initialise MTE library with the found data folder
             MteConfig.Init(dataFolder, string.Empty, logService);
 
+            _initialized = true;
             return true;
         }
         catch (System.Exception ex)
@@ -85,6 +85,12 @@ public static class NativeBootstrapper
     /// </summary>
     private static void SetDllResolver(string mteDir)
     {
+        // A resolver can be registered only once per assembly, so a retry only re-points it.
+        bool registered = _mteDir != null;
+        _mteDir = mteDir;
+        if (registered)
+            return;
+
         // We register on the MTE C# binding assembly since it imports mte_csharp.dll internally.
         System.Runtime.InteropServices.NativeLibrary.SetDllImportResolver(typeof(ixrarix.mte.SemanticVersion).Assembly, (name, asm, path) =>
         {
@@ -98,7 +104,7 @@ public static class NativeBootstrapper
                 return System.IntPtr.Zero; // not ours, let the default resolver handle it
             }
 
-            string fullPath = Path.Combine(mteDir, dllName);
+            string fullPath = Path.Combine(_mteDir, dllName);
             // Returning zero falls back to the default search rather than failing here.
             if (!File.Exists(fullPath))
             {

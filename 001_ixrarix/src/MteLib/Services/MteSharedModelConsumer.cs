@@ -202,9 +202,9 @@ public sealed class MteSharedModelConsumer : ISharedModelConsumer, System.IDispo
       // Space types without a mapping, such as shade types, throw and abort the whole import.
       mte_space.type = space.Type switch
       {
-        SpaceType.Standard => ClrProxy.SpaceType.Standard,
-        SpaceType.Void => ClrProxy.SpaceType.Void,
-        SpaceType.Adiabatic => ClrProxy.SpaceType.Adiabatic,
+        SpaceType.Conditioned => ClrProxy.SpaceType.Standard,
+        SpaceType.Unconditioned => ClrProxy.SpaceType.Void,
+        SpaceType.Neutral => ClrProxy.SpaceType.Adiabatic,
         _ => throw new MteException($"Unsupported space type: {space.Type}")
       };
       _mbapi.begin_space(mte_space);
@@ -277,7 +277,7 @@ public sealed class MteSharedModelConsumer : ISharedModelConsumer, System.IDispo
       {
         OpeningType.Window => ixrarix.mte.spatial.OpeningType.Window,
         OpeningType.Door => ixrarix.mte.spatial.OpeningType.Door,
-        OpeningType.Hole => ixrarix.mte.spatial.OpeningType.Hole,
+        OpeningType.Air => ixrarix.mte.spatial.OpeningType.Hole,
         OpeningType.Unknown => ixrarix.mte.spatial.OpeningType.Unknown,
         _ => throw new MteException($"Unsupported opening type: {opening.Type}")
       };
