@@ -82,16 +82,16 @@ public static class EamMetrics
 
         return new SpaceMetrics(
             Name: space.Name ?? space.Id.ToString(),
-            VolumeM3: volumeM3,
-            InternalEnvelopeGrossM2: internalEnvGross,
-            WallGrossM2: wallGross,
-            FloorGrossM2: floorGross,
-            RoofGrossM2: roofGross,
-            WallOpeningsM2: wallOpenings,
-            IntEnvWallGrossM2: intWallGross,
-            IntEnvFloorGrossM2: intFloorGross,
-            IntEnvCeilingGrossM2: ceilingGross,
-            IntEnvOpeningsM2: intOpenings);
+            Volume: volumeM3,
+            FloorArea: internalEnvGross,
+            ExtWallArea: wallGross,
+            ExtFloorArea: floorGross,
+            ExtRoofArea: roofGross,
+            ExtOpeningsArea: wallOpenings,
+            IntWallsArea: intWallGross,
+            IntFloorsArea: intFloorGross,
+            CeilingsArea: ceilingGross,
+            IntOpeningsArea: intOpenings);
     }
 
     private static double ComputeVolumeM3(EnergyAnalysisSpace space)
@@ -149,14 +149,14 @@ public static class EamMetrics
         if (exterior)
         {
             if (horiz)
-                return effective == SurfaceType.RoofCeiling ? SurfaceKind.ExtRoof : SurfaceKind.ExtFloor;
+                return effective == SurfaceType.Ceiling ? SurfaceKind.ExtRoof : SurfaceKind.ExtFloor;
 
             return SurfaceKind.ExtWall;
         }
         else
         {
             if (horiz)
-                return effective == SurfaceType.RoofCeiling ? SurfaceKind.Ceiling : SurfaceKind.IntFloor;
+                return effective == SurfaceType.Ceiling ? SurfaceKind.Ceiling : SurfaceKind.IntFloor;
 
             return SurfaceKind.IntWall;
         }

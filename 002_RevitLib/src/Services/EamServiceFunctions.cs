@@ -78,6 +78,7 @@ public static class EamServiceFunctions
 
         if (view is not null)
         {
+            view.Name = AnalyticalViewName;
             view.ViewTemplateId = template.Id;
             return;
         }
@@ -215,6 +216,7 @@ public static class EamServiceFunctions
         if (existing is not null)
         {
             schedule = existing;
+            schedule.Name = scheduleName;
 
             ScheduleDefinition def = schedule.Definition;
             IList<ScheduleFieldId> fieldOrder = def.GetFieldOrder();
@@ -280,7 +282,7 @@ public static class EamServiceFunctions
         // The other views will remain open.
         HashSet<string> viewsToKeepUniqueIds
             = new(
-                [eamView, surfacesView, spacesView]
+                new[] { eamView, surfacesView, spacesView }
                     .Select(v => v.UniqueId));
 
         // Open views are listed before any are closed; the first pass only records which tabs to

@@ -82,7 +82,7 @@ public sealed class EamSharedModelProducer : ISharedModelProducer, IDisposable
 			("BuildingHVACSystem", settings.BuildingHVACSystem),
 			("BuildingOperatingSchedule", settings.BuildingOperatingSchedule),
 			("BuildingType", settings.BuildingType),
-			("ExportCategory", TR(_doc.GetElement(settings.ExportCategory))),
+			("ExportCategory", (BuiltInCategory)settings.ExportCategory.Value),
 			("ExportComplexity", settings.ExportComplexity),
 			("ServiceType", settings.ServiceType),
 			("IncludeShadingSurfaces", eadm.IncludeShadingSurfaces),
@@ -220,7 +220,7 @@ public sealed class EamSharedModelProducer : ISharedModelProducer, IDisposable
 		return new Space(
 			GetApacheId(eamSpace),
 			eamSpace.ComposedName,
-			SpaceType.Undefined,
+			SpaceType.Conditioned,
 			GetSurfaces(eamSpace, eamSpace.GetAnalyticalSurfaces()),
 			properties);
 	}
@@ -377,7 +377,7 @@ public sealed class EamSharedModelProducer : ISharedModelProducer, IDisposable
 			points.Add(GetPoint(point));
 		}
 
-		if (reverseWinding)
+		if (reverseWinding && points.Count > 0)
 		{
 			// Only the points after the first are reversed, so the loop keeps its starting vertex
 			// while its winding flips. For points A,B,C,D the result is A,D,C,B.
@@ -432,7 +432,7 @@ public sealed class EamSharedModelProducer : ISharedModelProducer, IDisposable
 		return new Shade(
 			GetApacheId(eamShade),
 			eamShade.Name,
-			ShadeType.Fixed,
+			ShadeType.Local,
 			[GetPolygon(eamShade.GetPolyloops(), false)],
 			properties);
 	}

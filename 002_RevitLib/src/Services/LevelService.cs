@@ -220,8 +220,7 @@ public sealed class LevelService : ILevelService
         transaction.Start();
         try
         {
-            // The 64-bit level id is narrowed to int before it is wrapped in an ElementId.
-            viewPlan = ViewPlan.Create(_doc, _floorPlanType!.Id, new ElementId((int)levelDto.Id));
+            viewPlan = ViewPlan.Create(_doc, _floorPlanType!.Id, new ElementId(levelDto.Id));
             viewPlan.Name = uniqueName;
             transaction.Commit();
         }

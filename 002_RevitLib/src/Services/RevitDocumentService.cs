@@ -54,11 +54,11 @@ public sealed class RevitDocumentService : IDocumentService
             (uiApp, _) =>
             {
                 var doc = uiApp.ActiveUIDocument?.Document;
-                // With no open document the result is Other, which is checked before the path.
-                if (doc == null) return new SaveAsResult(false, SaveAsErrorType.Other);
+                // With no open document the result is NoActiveDocument, which is checked before the path.
+                if (doc == null) return new SaveAsResult(false, SaveAsErrorType.NoActiveDocument);
                 if (string.IsNullOrWhiteSpace(newFilePath))
                 {
-                    return new SaveAsResult(false, SaveAsErrorType.InvalidPath);
+                    return new SaveAsResult(false, SaveAsErrorType.InvalidFilePath);
                 }
 
                 try
@@ -67,7 +67,7 @@ public sealed class RevitDocumentService : IDocumentService
                     // never reaches SaveAs.
                     if (File.Exists(newFilePath) && !overwriteExistingFile)
                     {
-                        return new SaveAsResult(false, SaveAsErrorType.FileExists);
+                        return new SaveAsResult(false, SaveAsErrorType.FileAlreadyExists);
                     }
 
                     var options = new SaveAsOptions
@@ -80,10 +80,10 @@ public sealed class RevitDocumentService : IDocumentService
                 }
                 catch (Exception ex)
                 {
-                    // Any failure, including the file check, is logged and returned as RevitError
+                    // Any failure, including the file check, is logged and returned as SaveOperationFailed
                     // instead of being thrown to the caller.
                     _logger.LogError("An exception occurred when trying to save the copy: " + ex.Message);
-                    return new SaveAsResult(false, SaveAsErrorType.RevitError);
+                    return new SaveAsResult(false, SaveAsErrorType.SaveOperationFailed);
                 }
             });
     }

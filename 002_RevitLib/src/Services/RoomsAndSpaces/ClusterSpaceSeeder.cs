@@ -33,11 +33,11 @@ public class ClusterSpaceSeeder(Document doc, View3D view3D)
     public required IReadOnlyList<VoidSeedIntent> SeedIntents { get; init; }
 
     /// <summary>
-    /// How a stepped cluster's levels are made. <see cref="CreateSpacesOptions.StrategyForSteppedVoids.PerSteppedHeight"/>
-    /// levels each height like a single plane; <see cref="CreateSpacesOptions.StrategyForSteppedVoids.MergeAndComputeSharedHeight"/>
+    /// How a stepped cluster's levels are made. <see cref="CreateSpacesOptions.StrategyForSteppedVoids.PerCeiling"/>
+    /// levels each height like a single plane; <see cref="CreateSpacesOptions.StrategyForSteppedVoids.MergedPlane"/>
     /// places the cluster's tiers together against its shared plane. User-chosen, per run.
     /// </summary>
-    public CreateSpacesOptions.StrategyForSteppedVoids SteppedStrategy { get; set; } = CreateSpacesOptions.StrategyForSteppedVoids.MergeAndComputeSharedHeight;
+    public CreateSpacesOptions.StrategyForSteppedVoids SteppedStrategy { get; set; } = CreateSpacesOptions.StrategyForSteppedVoids.MergedPlane;
 
     /// <summary>
     /// Off: a fenced component keeps only its own ceiling perimeters. On: those perimeters are
@@ -80,7 +80,7 @@ public class ClusterSpaceSeeder(Document doc, View3D view3D)
 
         // Per-height levelling treats stepped tiers like single planes; the merge strategy
         // places them per cluster further down.
-        var allComponents = SteppedStrategy == CreateSpacesOptions.StrategyForSteppedVoids.PerSteppedHeight
+        var allComponents = SteppedStrategy == CreateSpacesOptions.StrategyForSteppedVoids.PerCeiling
             ? singles.Concat(steppedMembers)
             : singles;
 
@@ -90,7 +90,7 @@ public class ClusterSpaceSeeder(Document doc, View3D view3D)
             PlaceLevelGroup(group.ToList(), phase, created, outcomes);
         }
 
-        if (SteppedStrategy == CreateSpacesOptions.StrategyForSteppedVoids.MergeAndComputeSharedHeight)
+        if (SteppedStrategy == CreateSpacesOptions.StrategyForSteppedVoids.MergedPlane)
         {
             foreach (var cluster in steppedMembers.GroupBy(c => c.ClusterIndex))
             {
@@ -755,7 +755,7 @@ public class ClusterSpaceSeeder(Document doc, View3D view3D)
         }
 
         space.SpaceType = SpaceType.CeilingPlenum;
-        space.Name = "Ceiling Plenum";
+        space.Name = RoomsAndSpacesService.VoidSpaceName;
         // The element id keeps numbers unique within a level.
         space.Number = $"{level.Name}-P{space.Id.Value}";
 

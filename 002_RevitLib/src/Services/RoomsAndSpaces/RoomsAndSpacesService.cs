@@ -96,10 +96,10 @@ namespace RevitLib.Services.RoomsAndSpaces
         public async Task<List<SpaceData>> GetSpaceToRoomAssociationsAsync() =>
             await _spaceRoomAssocHandler.ExecuteAsync((_, _) => GetSpaceToRoomAssociations());
 
-        public async Task<(bool Success, int Count, string ErrorMessage)> DeleteAllRoomsAsync() =>
+        public async Task<(bool Success, int DeletedCount, string Message)> DeleteAllRoomsAsync() =>
             await _deleteRoomsHandler.ExecuteAsync((_, _) => DeleteAllRooms());
 
-        public async Task<(bool Success, int Count, string ErrorMessage)> DeleteAllSpacesAsync() =>
+        public async Task<(bool Success, int DeletedCount, string Message)> DeleteAllSpacesAsync() =>
             await _deleteSpacesHandler.ExecuteAsync((_, _) => DeleteAllSpaces());
 
         public async Task<List<RoomData>> CreateMissingRoomsAsync(bool trimToCeilingHeight = false) =>
@@ -205,15 +205,15 @@ namespace RevitLib.Services.RoomsAndSpaces
         {
             var loc = room.Location as LocationPoint;
             return new RoomData(
-                RoomId: room.Id.Value,
+                Id: room.Id.Value,
                 Name: room.Name,
                 Number: room.Number,
                 LevelId: room.LevelId.Value,
                 LevelName: room.Level?.Name ?? string.Empty,
-                Area: UnitUtils.ConvertFromInternalUnits(room.Area, UnitTypeId.SquareMeters),
-                X: loc == null ? null : UnitUtils.ConvertFromInternalUnits(loc.Point.X, UnitTypeId.Meters),
-                Y: loc == null ? null : UnitUtils.ConvertFromInternalUnits(loc.Point.Y, UnitTypeId.Meters),
-                RoomConfiguration: room.get_Parameter(BuiltInParameter.ROOM_CONFIGURATION_TYPE)?.AsValueString() ?? "");
+                AreaM2: UnitUtils.ConvertFromInternalUnits(room.Area, UnitTypeId.SquareMeters),
+                LocationX: loc?.Point.X,
+                LocationY: loc?.Point.Y,
+                PhaseName: room.get_Parameter(BuiltInParameter.PHASE_CREATED)?.AsValueString());
         }
 
         private static SpaceData MapSpace(Space space)
@@ -227,15 +227,15 @@ namespace RevitLib.Services.RoomsAndSpaces
         {
             var loc = space.Location as LocationPoint;
             return new SpaceData(
-                SpaceId: space.Id.Value,
+                Id: space.Id.Value,
                 Name: space.Name,
                 Number: space.Number,
                 LevelId: space.LevelId.Value,
                 LevelName: space.Level?.Name ?? string.Empty,
-                Area: UnitUtils.ConvertFromInternalUnits(space.Area, UnitTypeId.SquareMeters),
-                X: loc == null ? null : UnitUtils.ConvertFromInternalUnits(loc.Point.X, UnitTypeId.Meters),
-                Y: loc == null ? null : UnitUtils.ConvertFromInternalUnits(loc.Point.Y, UnitTypeId.Meters),
-                SpaceConfiguration: space.SpaceType.ToString(),
+                AreaM2: UnitUtils.ConvertFromInternalUnits(space.Area, UnitTypeId.SquareMeters),
+                LocationX: loc?.Point.X,
+                LocationY: loc?.Point.Y,
+                SpaceType: space.SpaceType.ToString(),
                 AssociatedRoomId: associatedRoomId,
                 SpaceKind: spaceKind,
                 CreationMethod: creationMethod);
@@ -250,7 +250,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             var name = space.Name;
             if (name?.StartsWith(VoidSpaceName, StringComparison.OrdinalIgnoreCase) == true)
             {
-                return MepSpaceKind.Void;
+                return MepSpaceKind.CeilingVoid;
             }
             return MepSpaceKind.Occupied;
         }
@@ -264,7 +264,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                 {
                     var loc = (s.Location as LocationPoint)?.Point;
                     long? roomId = null;
-                    var spaceKind = MepSpaceKind.Void;
+                    var spaceKind = MepSpaceKind.CeilingVoid;
                     if (loc != null)
                     {
                         var level = _doc.GetElement(s.LevelId) as Level;
@@ -496,7 +496,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                 // Circuits whose probe point already falls inside a room on any level are skipped.
                 if (_doc.GetRoomAtPoint(probePoint, phase) != null) continue;
 
-                var upperHit = RoomsAndSpacesFunctions.CastRayForUpperBound(new XYZ(pointInside.U, pointInside.V, level.Elevation + ProbeHeightAboveLevelForOccupiedSpaces), view3D: view3D);
+                var upperHit = RoomsAndSpacesFunctions.CastRayForUpperBound(new XYZ(pointInside.U, pointInside.V, level.Elevation + ProbeHeightAboveLevelForOccupiedSpaces), null, view3D: view3D);
                 // With no element overhead, there is nothing to bound the room, so no room is
                 // placed.
                 if (upperHit == null) continue;
@@ -524,7 +524,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                 // Numbers use the level name plus the element id, which makes them unique within a
                 // level name.
                 pl.Number = $"{level.Name}-R{pl.Id.Value}";
-                SetRoomHeight(pl, level, upperHit.Value.HitElementId);
+                SetRoomHeight(pl, level, upperHit.Value.HostElementId);
 
                 createdRooms.Add(MapRoom(pl));
             }
@@ -609,7 +609,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                         locationPoint.X,
                         locationPoint.Y,
                         level.Elevation + ProbeHeightAboveLevelForOccupiedSpaces),
-                    view3D: view3D);
+                    null, view3D: view3D);
                 if (ray == null) continue;
 
                 var upperLimit = RoomsAndSpacesFunctions.ClassifyUpperHit(doc, ray.Value).Item1;
@@ -825,7 +825,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                     foreach (var sideItem in sideOrder)
                     {
                         var spaceItem = sideItem.Space;
-                        var isVoid = sideItem.SpaceKind == MepSpaceKind.Void;
+                        var isVoid = sideItem.SpaceKind == MepSpaceKind.CeilingVoid;
                         var sKind = isVoid ? "P" : "S";
                         string newNumber;
                         do
@@ -985,20 +985,20 @@ namespace RevitLib.Services.RoomsAndSpaces
                                 origin.X,
                                 origin.Y,
                                 level.Elevation + ProbeHeightAboveLevelForOccupiedSpaces),
-                            view3D: view3D);
+                            null, view3D: view3D);
 
                         if (hitOut != null)
                         {
                             var (limitLevel, limitOffset) = GetOccupiedSpaceUpperLimit(
-                                level, hitOut.Value.HitElementId);
+                                level, hitOut.Value.HostElementId);
                             space.UpperLimit = limitLevel;
                             space.LimitOffset = limitOffset;
                             modified = true;
 
                             intentCandidates.Add((
                                 space,
-                                hitOut.Value.HitElementId,
-                                hitOut.Value.UpperLimit,
+                                hitOut.Value.HostElementId,
+                                hitOut.Value.BottomZ,
                                 roomAtPoint?.Id.Value ?? space.Id.Value,
                                 roomAtPoint != null ? VoidSeedSource.Room : VoidSeedSource.Space));
                         }
@@ -1007,7 +1007,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                             space.Id,
                             (roomAtPoint?.Id.Value,
                             MepSpaceKind.Occupied,
-                            SpaceCreationMethod.AutoPlaceSpaces));
+                            SpaceCreationMethod.AutoPlaced));
                     }
 
                     // One regenerate per level instead of per space.
@@ -1082,7 +1082,7 @@ namespace RevitLib.Services.RoomsAndSpaces
 
                                 if (space != null)
                                 {
-                                    pendingSpaces.Add(space.Id, (room.Id.Value, MepSpaceKind.Occupied, SpaceCreationMethod.RoomAssociatedPlacement));
+                                    pendingSpaces.Add(space.Id, (room.Id.Value, MepSpaceKind.Occupied, SpaceCreationMethod.PlacedForRoom));
 
                                     // Remember that this occupied space has a room source.
                                     if (upperHitId != null && upperHitZ != null)
@@ -1293,8 +1293,8 @@ namespace RevitLib.Services.RoomsAndSpaces
 
                             var roomId = room?.Id.Value;
                             var creationMethod = room == null
-                                ? SpaceCreationMethod.UnroomedCirclePlacement
-                                : SpaceCreationMethod.RoomAssociatedPlacement;
+                                ? SpaceCreationMethod.UnoccupiedPlanCircuit
+                                : SpaceCreationMethod.PlacedForRoom;
                             pendingSpaces.Add(space.Id, (roomId, MepSpaceKind.Occupied, creationMethod));
 
                             if (upperHitId != null && upperHitZ != null)
@@ -1340,7 +1340,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                         if (!TryGetPointInside(circuit, out var pointInside)) continue;
 
                         var newSpace = CreateSpaceAndSetUpperLimit(
-                            MepSpaceKind.Void,
+                            MepSpaceKind.CeilingVoid,
                             VoidSpaceName,
                             level,
                             phase,
@@ -1352,7 +1352,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                             out _);
                         if (newSpace != null)
                         {
-                            pendingSpaces.Add(newSpace.Id, (null, MepSpaceKind.Void, SpaceCreationMethod.VoidSpaceFromPlanCircuit));
+                            pendingSpaces.Add(newSpace.Id, (null, MepSpaceKind.CeilingVoid, SpaceCreationMethod.PlanTopology));
                             placedVoidSpaceIds.Add(newSpace.Id);
                         }
                     }
@@ -1413,7 +1413,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             // same key twice to the dictionary would throw.
             foreach (var spaceId in seededSpaces.Values.SelectMany(v => v).Distinct())
             {
-                pendingSpaces.Add(spaceId, (null, MepSpaceKind.Void, SpaceCreationMethod.VoidSpaceFromCeilingGroups));
+                pendingSpaces.Add(spaceId, (null, MepSpaceKind.CeilingVoid, SpaceCreationMethod.CeilingGroups));
             }
 
             scope.Commit();
@@ -1514,7 +1514,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             // spaces are never reported.
             foreach (var id in createdSpaceIds)
             {
-                pendingSpaces.Add(id, (null, MepSpaceKind.Void, SpaceCreationMethod.VoidSpaceAboveCeiling));
+                pendingSpaces.Add(id, (null, MepSpaceKind.CeilingVoid, SpaceCreationMethod.VoidAboveCeiling));
             }
 
             return createdSpaceIds.Count;
@@ -1537,7 +1537,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             // face. For example, a face at 3.2 m over a level at 0 gives an offset of 3.2 m.
             var baseOffset = topFacePoint.Z - anchorLevel.Elevation;
             return CreateSpaceAndSetUpperLimit(
-                MepSpaceKind.Void,
+                MepSpaceKind.CeilingVoid,
                 VoidSpaceName,
                 anchorLevel,
                 phase,
@@ -1573,7 +1573,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                 }
                 CreateSpacesWithGridSamplingForLevel(
                     _doc, level, phase, levelBounds, options.GridSpacingFeet, view3D,
-                    MepSpaceKind.Occupied, SpaceCreationMethod.OccupiedGridSampling, pendingSpaces);
+                    MepSpaceKind.Occupied, SpaceCreationMethod.GridSamplingFloor, pendingSpaces);
             }
         }
 
@@ -1605,7 +1605,7 @@ namespace RevitLib.Services.RoomsAndSpaces
                 };
                 this.CreateSpacesWithGridSamplingForLevel(
                     _doc, level, phase, levelBounds, options.GridSpacingFeet, view3D,
-                    MepSpaceKind.Void, SpaceCreationMethod.VoidGridSampling, pendingSpaces);
+                    MepSpaceKind.CeilingVoid, SpaceCreationMethod.GridSamplingNoFloor, pendingSpaces);
             }
         }
 
@@ -1714,7 +1714,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             List<Space> createdSpaces,
             Dictionary<ElementId, (long? AssociatedRoomId, MepSpaceKind SpaceKind, SpaceCreationMethod CreationMethod)> pendingSpaces)
         {
-            var heightOffset = ctx.SpaceKind == MepSpaceKind.Void ? ProbeHeightAboveLevelForVoids : ProbeHeightAboveLevelForOccupiedSpaces;
+            var heightOffset = ctx.SpaceKind == MepSpaceKind.CeilingVoid ? ProbeHeightAboveLevelForVoids : ProbeHeightAboveLevelForOccupiedSpaces;
 
             if (!TryGetBaseOffset(new XYZ(probePointX, probePointY, ctx.Level.Elevation + heightOffset), ctx.Level, ctx.SpaceKind, ctx.View3D, out var baseOffset))
                 return;
@@ -1731,7 +1731,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             // Delegate the actual placement to the shared method.
             var multiSpace = CreateSpaceAndSetUpperLimit(
                 ctx.SpaceKind,
-                ctx.SpaceKind == MepSpaceKind.Void ? VoidGridSpaceName : OccupiedGridSpaceName,
+                ctx.SpaceKind == MepSpaceKind.CeilingVoid ? VoidGridSpaceName : OccupiedGridSpaceName,
                 ctx.Level,
                 ctx.Phase,
                 ctx.View3D,
@@ -1781,40 +1781,40 @@ namespace RevitLib.Services.RoomsAndSpaces
         {
             upperHitId = null;
             upperHitZ = null;
-            var heightAboveLevel = spaceKind == MepSpaceKind.Void ?
+            var heightAboveLevel = spaceKind == MepSpaceKind.CeilingVoid ?
                         ProbeHeightAboveLevelForVoids : ProbeHeightAboveLevelForOccupiedSpaces;
             var probePoint = new XYZ(probePointX, probePointY, baseZ + heightAboveLevel);
             // Void probes above the roof are rejected before any ray cast.
-            if (spaceKind == MepSpaceKind.Void && RoomsAndSpacesFunctions.IsPointAboveRoof(probePoint, view3D))
+            if (spaceKind == MepSpaceKind.CeilingVoid && RoomsAndSpacesFunctions.IsPointAboveRoof(probePoint, view3D))
             {
                 return null;
             }
 
-            var hit = RoomsAndSpacesFunctions.CastRayForUpperBound(probePoint, view3D: view3D);
+            var hit = RoomsAndSpacesFunctions.CastRayForUpperBound(probePoint, null, view3D: view3D);
             if (hit == null) return null;
 
-            upperHitId = hit.Value.HitElementId;
-            upperHitZ = hit.Value.UpperLimit;
+            upperHitId = hit.Value.HostElementId;
+            upperHitZ = hit.Value.BottomZ;
 
             // Minimum height above base elevation depends on space type.
-            var minHeight = spaceKind == MepSpaceKind.Void ? MinVoidHeight : MinOccupiedSpaceHeight;
+            var minHeight = spaceKind == MepSpaceKind.CeilingVoid ? MinVoidHeight : MinOccupiedSpaceHeight;
             // The height is checked against the hit elevation, not the resolved upper limit. A
             // void needs at least 50 mm and an occupied space at least 1500 mm between baseZ and
             // the first surface overhead, or no space is created.
-            if (hit.Value.UpperLimit - baseZ < minHeight)
+            if (hit.Value.BottomZ - baseZ < minHeight)
                 return null; // space is shorter than the absolute minimum
 
             // Resolve the level and Z offset for the space's upper limit.
             Level upperLimitLevel;
             double upperLimitOffset;
 
-            if (spaceKind != MepSpaceKind.Void)
+            if (spaceKind != MepSpaceKind.CeilingVoid)
             {
-                (upperLimitLevel, upperLimitOffset) = GetOccupiedSpaceUpperLimit(createOnLevel, hit.Value.HitElementId);
+                (upperLimitLevel, upperLimitOffset) = GetOccupiedSpaceUpperLimit(createOnLevel, hit.Value.HostElementId);
             }
             else
             {
-                (upperLimitLevel, upperLimitOffset) = GetVoidSpaceUpperLimit(createOnLevel, hit.Value.HitElementId);
+                (upperLimitLevel, upperLimitOffset) = GetVoidSpaceUpperLimit(createOnLevel, hit.Value.HostElementId);
             }
 
             // Final existing-space guard: check against the actual target upper limit
@@ -1849,7 +1849,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             multiSpace.LimitOffset = upperLimitOffset;
             multiSpace.Name = spaceName;
 
-            var minVolume = spaceKind == MepSpaceKind.Void ? MinVoidSpaceVolume : MinOccupiedSpaceVolume;
+            var minVolume = spaceKind == MepSpaceKind.CeilingVoid ? MinVoidSpaceVolume : MinOccupiedSpaceVolume;
 
             // Creating a space and then deleting it if it is too small keeps only spaces with a
             // positive area and at least the minimum volume. A null return here means the element
@@ -1911,12 +1911,12 @@ namespace RevitLib.Services.RoomsAndSpaces
             baseOffset = 0.0;
 
             // VOID path: the space starts on top of the ceiling below the probe.
-            if (spaceKind == MepSpaceKind.Void)
+            if (spaceKind == MepSpaceKind.CeilingVoid)
             {
                 var ceilHit = RoomsAndSpacesFunctions.ProbeDownForTopFace(
                     probePoint, BuiltInCategory.OST_Ceilings, view3D);
                 if (ceilHit == null) return false;
-                baseOffset = ceilHit.Value.TopFaceZ - level.Elevation;
+                baseOffset = ceilHit.Value.BottomFaceZ - level.Elevation;
                 return true;
             }
 
@@ -1926,9 +1926,9 @@ namespace RevitLib.Services.RoomsAndSpaces
             if (floorHit == null) return false;
             // A floor top more than 1 m below the level datum is treated as belonging to another
             // level, and the sample is skipped.
-            if (level.Elevation - floorHit.Value.TopFaceZ > MaxFloorDropBelowLevelDatum)
+            if (level.Elevation - floorHit.Value.BottomFaceZ > MaxFloorDropBelowLevelDatum)
                 return false;
-            baseOffset = floorHit.Value.TopFaceZ - level.Elevation;
+            baseOffset = floorHit.Value.BottomFaceZ - level.Elevation;
             return true;
         }
 
