@@ -89,6 +89,7 @@ public class RaltaVexApp : IExternalApplication
 
     public Result OnStartup(UIControlledApplication application)
     {
+        AssemblyResolver.Init(Helper.AddInPathEnvVar);
         var cApp = application.ControlledApplication;
         var revitVersion = cApp.SubVersionNumber; // ie. "2026.1"
         var journalFile = cApp.RecordingJournalFilename;
