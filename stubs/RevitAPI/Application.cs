@@ -8,17 +8,20 @@ namespace Autodesk.Revit.ApplicationServices
 {
     public class Application
     {
+        // Stand-in only.
         internal Application(string versionName) => VersionName = versionName;
 
         public string VersionName { get; }
 
         public event EventHandler<DocumentChangedEventArgs>? DocumentChanged;
 
+        // Raised when a transaction commits.
         internal void OnDocumentChanged(Document document) => DocumentChanged?.Invoke(this, new DocumentChangedEventArgs(document));
     }
 
     public class ControlledApplication
     {
+        // Stand-in only.
         internal ControlledApplication(string subVersionNumber, string recordingJournalFilename)
         {
             SubVersionNumber = subVersionNumber;
@@ -31,9 +34,10 @@ namespace Autodesk.Revit.ApplicationServices
         public event EventHandler<DocumentSavedAsEventArgs>? DocumentSavedAs;
         public event EventHandler<DocumentClosingEventArgs>? DocumentClosing;
 
+        // Stand-in only: raise the events.
         internal void OnDocumentSavedAs(Document document) => DocumentSavedAs?.Invoke(this, new DocumentSavedAsEventArgs(document));
 
-        // True when no handler cancelled the close.
+        // Stand-in only: true when no handler cancelled the close.
         internal bool OnDocumentClosing(Document document)
         {
             var args = new DocumentClosingEventArgs(document, true);

@@ -26,6 +26,7 @@ namespace Autodesk.Revit.UI
 
     public class ExternalCommandData
     {
+        // Stand-in only.
         internal ExternalCommandData(UIApplication application) => Application = application;
 
         public UIApplication Application { get; }
@@ -33,9 +34,18 @@ namespace Autodesk.Revit.UI
 
     public class UIApplication
     {
-        internal UIApplication(Application application) => Application = application;
+        // The session of the flow that made it: external events made later in that flow run in it.
+        internal static readonly AsyncLocal<UIApplication?> Session = new();
+
+        // Stand-in only: starts a session.
+        internal UIApplication(Application application)
+        {
+            Application = application;
+            Session.Value = this;
+        }
 
         public Application Application { get; }
+        // Stand-in only: set to open a document in the session.
         public UIDocument? ActiveUIDocument { get; internal set; }
         public IntPtr MainWindowHandle => IntPtr.Zero;
 
@@ -52,6 +62,7 @@ namespace Autodesk.Revit.UI
         private readonly List<ElementId> _openViews = new();
         private ElementId _activeViewId = ElementId.InvalidElementId;
 
+        // Stand-in only.
         internal UIDocument(Document document) => Document = document;
 
         public Document Document { get; }
@@ -117,42 +128,37 @@ namespace Autodesk.Revit.UI
         string GetName();
     }
 
-    // Raising queues the handler; the session runs queued handlers, in order, on its own turn.
+    // An event belongs to the session it was made in. There is no message loop here, so raising
+    // runs the handler at once with that session's UIApplication, one handler at a time.
     public class ExternalEvent : IDisposable
     {
-        private static readonly Queue<ExternalEvent> Raised = new();
         private readonly IExternalEventHandler _handler;
+        private readonly UIApplication _app;
         private bool _disposed;
 
-        private ExternalEvent(IExternalEventHandler handler) => _handler = handler;
+        private ExternalEvent(IExternalEventHandler handler, UIApplication app)
+        {
+            _handler = handler;
+            _app = app;
+        }
 
-        public static ExternalEvent Create(IExternalEventHandler handler) => new(handler);
+        public static ExternalEvent Create(IExternalEventHandler handler) =>
+            new(handler, UIApplication.Session.Value ?? throw new Exceptions.InvalidOperationException("There is no session to run the event in."));
 
         public void Raise()
         {
-            lock (Raised) Raised.Enqueue(this);
+            if (_disposed) return;
+            lock (_app) _handler.Execute(_app);
         }
 
         public void Dispose() => _disposed = true;
-
-        internal static void RunRaised(UIApplication app)
-        {
-            while (true)
-            {
-                ExternalEvent next;
-                lock (Raised)
-                {
-                    if (!Raised.TryDequeue(out next!)) return;
-                }
-                if (!next._disposed) next._handler.Execute(app);
-            }
-        }
     }
 
     public class UIControlledApplication
     {
         private readonly List<RibbonPanel> _panels = new();
 
+        // Stand-in only.
         internal UIControlledApplication(ControlledApplication controlledApplication) => ControlledApplication = controlledApplication;
 
         public ControlledApplication ControlledApplication { get; }
@@ -167,6 +173,7 @@ namespace Autodesk.Revit.UI
             return panel;
         }
 
+        // Stand-in only: raise the events.
         internal void OnViewActivated(Document document) => ViewActivated?.Invoke(this, new Events.ViewActivatedEventArgs(document));
         internal void OnThemeChanged() => ThemeChanged?.Invoke(this, new Events.ThemeChangedEventArgs());
     }

@@ -91,8 +91,12 @@ public class EnergyAnalysisDetailModel : Element
     // The new model replaces the document's main model and keeps the options it was made with.
     public static EnergyAnalysisDetailModel Create(Document document, EnergyAnalysisDetailModelOptions options)
     {
-        document.Delete(document.Elements.OfType<EnergyAnalysisDetailModel>().Select(m => m.Id).ToList());
-        return document.Add(new EnergyAnalysisDetailModel(options));
+        document.Delete(document.Elements
+            .Where(e => e is EnergyAnalysisDetailModel or EnergyAnalysisSpace or EnergyAnalysisSurface or EnergyAnalysisOpening)
+            .Select(e => e.Id).ToList());
+        var model = document.Add(new EnergyAnalysisDetailModel(options));
+        EnergyModelBuilder.Build(document, model);
+        return model;
     }
 
     public static EnergyAnalysisDetailModel? GetMainEnergyAnalysisDetailModel(Document document) =>
@@ -123,7 +127,7 @@ public class EnergyAnalysisSpace : Element
 
 public class EnergyAnalysisSurface : Element
 {
-    internal EnergyAnalysisSurface() { }
+    internal EnergyAnalysisSurface() => CategoryKind = BuiltInCategory.OST_AnalyticalSpaceBoundary;
 
     internal EnergyAnalysisSpace? Space { get; set; }
     internal EnergyAnalysisSpace? AdjacentSpace { get; set; }

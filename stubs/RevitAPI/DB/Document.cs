@@ -11,10 +11,12 @@ public class Document
     private readonly SortedDictionary<long, Element> _elements = new();
     private long _nextId = 1;
 
-    internal Document(ApplicationServices.Application application, string title)
+    // Stand-in only: a new document, or with a path the document of that file.
+    internal Document(ApplicationServices.Application application, string title, string pathName = "")
     {
         Application = application;
         Title = title;
+        PathName = pathName;
         Settings = new Settings();
         Create = new Creation.Document(this);
         SiteLocation = Add(new SiteLocation());
@@ -24,7 +26,7 @@ public class Document
     public ApplicationServices.Application Application { get; }
     public Guid CreationGUID { get; } = Guid.NewGuid();
     public string Title { get; private set; }
-    public string PathName { get; private set; } = "";
+    public string PathName { get; private set; }
     public Settings Settings { get; }
     public Creation.Document Create { get; }
     public SiteLocation SiteLocation { get; }
@@ -34,6 +36,7 @@ public class Document
     internal Guid GbXmlDocumentId { get; } = Guid.NewGuid();
     internal IEnumerable<Element> Elements => _elements.Values;
 
+    // Stand-in only: puts a new element into the document and gives it its ids.
     internal T Add<T>(T element) where T : Element
     {
         element.Id = new ElementId(_nextId++);
@@ -41,6 +44,19 @@ public class Document
         element.UniqueId = $"{element.ExportId}-{element.Id.Value:x8}";
         _elements.Add(element.Id.Value, element);
         return element;
+    }
+
+    // What a rolled-back transaction puts back: the elements there were, with their own fields.
+    internal Action Snapshot()
+    {
+        var elements = new SortedDictionary<long, Element>(_elements);
+        var restores = elements.Values.Select(e => e.Snapshot()).ToList();
+        return () =>
+        {
+            _elements.Clear();
+            foreach (var (id, element) in elements) _elements.Add(id, element);
+            restores.ForEach(restore => restore());
+        };
     }
 
     // The name itself when free, else the first free "name (n)".

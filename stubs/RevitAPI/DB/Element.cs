@@ -1,5 +1,7 @@
 // Stand-in for Revit's RevitAPI.dll (Autodesk.Revit.DB): elements, ids, parameters and the
 // element collector. Not Revit: written from this project's callers only.
+using System.Reflection;
+
 namespace Autodesk.Revit.DB;
 
 public class Element
@@ -32,6 +34,18 @@ public class Element
         _parameters[id] = new Parameter(this, storageType, value, isReadOnly);
 
     public GeometryElement? get_Geometry(Options options) => Geometry;
+
+    // Puts the element's own fields back as they are now; collections it holds are not copied.
+    internal Action Snapshot()
+    {
+        object copy = MemberwiseClone();
+        return () =>
+        {
+            for (Type? t = GetType(); t is not null; t = t.BaseType)
+                foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!field.IsInitOnly) field.SetValue(this, field.GetValue(copy));
+        };
+    }
 
     public virtual BoundingBoxXYZ? get_BoundingBox(View? view) => BoundingBox ?? Geometry?.GetBoundingBox();
 

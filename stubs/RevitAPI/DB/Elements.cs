@@ -125,7 +125,7 @@ public class ViewPlan : View
 
 public class ViewSchedule : View
 {
-    private ViewSchedule(ElementId categoryId) : base(ViewType.Schedule) => Definition = new ScheduleDefinition(categoryId);
+    private ViewSchedule(ElementId categoryId) : base(ViewType.Schedule) => Definition = new ScheduleDefinition(categoryId, this);
 
     public ScheduleDefinition Definition { get; }
 
@@ -137,6 +137,7 @@ public class ViewSchedule : View
 
 public class ViewFamilyType : ElementType
 {
+    // Stand-in only.
     internal ViewFamilyType(ViewFamily viewFamily) => ViewFamily = viewFamily;
 
     public ViewFamily ViewFamily { get; }
@@ -145,8 +146,13 @@ public class ViewFamilyType : ElementType
 public class ScheduleDefinition
 {
     private readonly List<ScheduleField> _fields = new();
+    private readonly ViewSchedule _schedule;
 
-    internal ScheduleDefinition(ElementId categoryId) => CategoryId = categoryId;
+    internal ScheduleDefinition(ElementId categoryId, ViewSchedule schedule)
+    {
+        CategoryId = categoryId;
+        _schedule = schedule;
+    }
 
     public ElementId CategoryId { get; }
 
@@ -154,8 +160,13 @@ public class ScheduleDefinition
 
     public void RemoveField(ScheduleFieldId fieldId) => _fields.RemoveAll(f => f.FieldId == fieldId);
 
-    // The stand-in's elements carry no parameters that a schedule could list.
-    public IList<SchedulableField> GetSchedulableFields() => new List<SchedulableField>();
+    // The values the category's elements show: the stand-in names them by their numeric, true/false
+    // and text properties.
+    public IList<SchedulableField> GetSchedulableFields() =>
+        _schedule.Document.Elements.Where(e => e.Category?.Id == CategoryId)
+            .SelectMany(e => e.GetType().GetProperties())
+            .Where(p => p.PropertyType.IsPrimitive || p.PropertyType == typeof(string))
+            .Select(p => p.Name).Distinct().Select(name => new SchedulableField(name)).ToList();
 
     public ScheduleField AddField(SchedulableField schedulableField)
     {
@@ -220,6 +231,7 @@ public class HostObject : Element;
 
 public class Wall : HostObject
 {
+    // Stand-in only, with its width, location curve and bounding box.
     internal Wall() => CategoryKind = BuiltInCategory.OST_Walls;
 
     public double Width { get; internal set; }

@@ -19,6 +19,8 @@ public enum BuiltInCategory
     OST_MEPSpaceSeparationLines,
     OST_AnalyticalSpaces,
     OST_AnalyticalSpaceBoundary,
+    OST_Windows,
+    OST_Doors,
 }
 
 public enum BuiltInParameter

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
 
         internal ElementId PhaseId { get; }
 
-        // The first loop is the outline, the others are holes.
+        // Stand-in only: the first loop is the outline, the others are holes.
         internal IList<IList<XYZ>>? Boundary { get; set; }
 
         public string Number { get; set; } = "";

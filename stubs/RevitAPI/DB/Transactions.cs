@@ -4,9 +4,12 @@ namespace Autodesk.Revit.DB;
 
 public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed }
 
-// The status every kind of transaction walks through: started once, then ended once.
-internal sealed class TransactionState
+// The status every kind of transaction walks through: started once, then ended once. Rolling
+// back puts the document's elements back as they were at the start.
+internal sealed class TransactionState(Document document)
 {
+    private Action? _restore;
+
     public TransactionStatus Status { get; private set; }
 
     public bool HasStarted => Status != TransactionStatus.Uninitialized;
@@ -15,12 +18,15 @@ internal sealed class TransactionState
     public TransactionStatus Start()
     {
         if (HasStarted) throw new Exceptions.InvalidOperationException("The transaction has already been started.");
+        _restore = document.Snapshot();
         return Status = TransactionStatus.Started;
     }
 
     public TransactionStatus End(TransactionStatus status)
     {
         if (Status != TransactionStatus.Started) throw new Exceptions.InvalidOperationException("The transaction is not running.");
+        if (status == TransactionStatus.RolledBack) _restore!();
+        _restore = null;
         return Status = status;
     }
 
@@ -32,17 +38,24 @@ internal sealed class TransactionState
 
 public class Transaction : IDisposable
 {
-    private readonly TransactionState _state = new();
+    private readonly Document _document;
+    private readonly TransactionState _state;
     private FailureHandlingOptions _failureHandlingOptions = new();
 
-    public Transaction(Document document, string name) { }
+    public Transaction(Document document, string name)
+    {
+        _document = document;
+        _state = new TransactionState(document);
+    }
 
     public TransactionStatus Start() => _state.Start();
 
     public TransactionStatus Commit()
     {
         _failureHandlingOptions.Preprocessor?.PreprocessFailures(new FailuresAccessor());
-        return _state.End(TransactionStatus.Committed);
+        _state.End(TransactionStatus.Committed);
+        _document.Application.OnDocumentChanged(_document);
+        return TransactionStatus.Committed;
     }
 
     public TransactionStatus RollBack() => _state.End(TransactionStatus.RolledBack);
@@ -58,9 +71,9 @@ public class Transaction : IDisposable
 
 public class SubTransaction : IDisposable
 {
-    private readonly TransactionState _state = new();
+    private readonly TransactionState _state;
 
-    public SubTransaction(Document document) { }
+    public SubTransaction(Document document) => _state = new TransactionState(document);
 
     public TransactionStatus Start() => _state.Start();
     public TransactionStatus Commit() => _state.End(TransactionStatus.Committed);
@@ -72,9 +85,9 @@ public class SubTransaction : IDisposable
 
 public class TransactionGroup : IDisposable
 {
-    private readonly TransactionState _state = new();
+    private readonly TransactionState _state;
 
-    public TransactionGroup(Document document, string name) { }
+    public TransactionGroup(Document document, string name) => _state = new TransactionState(document);
 
     public TransactionStatus Start() => _state.Start();
     public TransactionStatus Assimilate() => _state.End(TransactionStatus.Committed);
