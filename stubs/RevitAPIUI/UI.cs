@@ -163,6 +163,9 @@ namespace Autodesk.Revit.UI
 
         public ControlledApplication ControlledApplication { get; }
 
+        // Stand-in only: the panels made, for the host to show.
+        internal IReadOnlyList<RibbonPanel> Panels => _panels;
+
         public event EventHandler<Events.ViewActivatedEventArgs>? ViewActivated;
         public event EventHandler<Events.ThemeChangedEventArgs>? ThemeChanged;
 
