@@ -10,7 +10,7 @@ public class AddinOptionsTests
     /// back whatever was there.
     /// </summary>
     [Fact]
-    public void Saved_options_load_back()
+    public void SavedOptionsLoadBack()
     {
         var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "IXRARIX/RaltaVex", "options.json");
         var earlier = File.Exists(file) ? File.ReadAllText(file) : null;

@@ -20,7 +20,7 @@ public class EamServiceTests
         new FilteredElementCollector(document).OfClass(typeof(T)).Cast<T>().ToList();
 
     [Fact]
-    public async Task Generate_builds_the_model_and_recreates_one_view_template_and_two_schedules()
+    public async Task GenerateBuildsTheModelAndRecreatesOneViewTemplateAndTwoSchedules()
     {
         var document = TwoSpaces();
         using var service = Service(Open(document));
@@ -45,7 +45,7 @@ public class EamServiceTests
     }
 
     [Fact]
-    public async Task Generate_without_spaces_is_false()
+    public async Task GenerateWithoutSpacesIsFalse()
     {
         var document = Empty();
         using var service = Service(Open(document));
@@ -55,7 +55,7 @@ public class EamServiceTests
     }
 
     [Fact]
-    public async Task Generate_failure_rolls_back_the_model_and_reaches_the_caller()
+    public async Task GenerateFailureRollsBackTheModelAndReachesTheCaller()
     {
         var document = Empty(with3DViewType: false);
         AddSpace(document, "1", "Office", 0, 4, 3);
@@ -67,7 +67,7 @@ public class EamServiceTests
     }
 
     [Fact]
-    public async Task Display_shows_the_schedules_reopens_earlier_tabs_and_activates_the_view()
+    public async Task DisplayShowsTheSchedulesReopensEarlierTabsAndActivatesTheView()
     {
         var document = TwoSpaces();
         var uiApp = Open(document);
@@ -89,7 +89,7 @@ public class EamServiceTests
     }
 
     [Fact]
-    public async Task Display_without_the_views_or_once_cancelled_is_false()
+    public async Task DisplayWithoutTheViewsOrOnceCancelledIsFalse()
     {
         var document = TwoSpaces();
         using var service = Service(Open(document));

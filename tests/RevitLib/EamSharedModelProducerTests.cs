@@ -20,7 +20,7 @@ public class EamSharedModelProducerTests
         polygon.Outline.Points.Select(p => new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v, 9)).ToArray()).ToArray();
 
     [Fact]
-    public async Task Export_gives_metres_above_the_ground_plane_and_the_shared_wall_once_per_space()
+    public async Task ExportGivesMetresAboveTheGroundPlaneAndTheSharedWallOncePerSpace()
     {
         var document = TwoSpaces();
         document.SiteLocation.Latitude = 51.5 * Math.PI / 180;
@@ -62,7 +62,7 @@ public class EamSharedModelProducerTests
     }
 
     [Fact]
-    public async Task Export_without_an_energy_model_is_null()
+    public async Task ExportWithoutAnEnergyModelIsNull()
     {
         var document = TwoSpaces();
         Open(document);

@@ -12,7 +12,7 @@ public sealed class EamSummaryTests : IDisposable
     public void Dispose() => Directory.Delete(_dir, true);
 
     [Fact]
-    public async Task Write_gives_the_model_its_spaces_surfaces_openings_and_shades_in_SI()
+    public async Task WriteGivesTheModelItsSpacesSurfacesOpeningsAndShadesInSI()
     {
         var document = TwoSpaces();
         await EamSharedModelProducerTests.Generate(Open(document));
@@ -38,7 +38,7 @@ public sealed class EamSummaryTests : IDisposable
     }
 
     [Fact]
-    public void Write_without_a_model_or_a_path_writes_nothing()
+    public void WriteWithoutAModelOrAPathWritesNothing()
     {
         var file = Path.Combine(_dir, "eam.json");
 

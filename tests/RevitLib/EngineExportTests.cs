@@ -26,7 +26,7 @@ public sealed class EngineExportTests : IDisposable
     }
 
     [Fact]
-    public async Task The_cdm_is_written_beside_the_saved_copy()
+    public async Task TheCdmIsWrittenBesideTheSavedCopy()
     {
         var uiApp = Open(TwoSpaces());
         using var documents = new RevitDocumentService(new RecordingLogService().GetLoggerForTag("Revit"));
@@ -43,7 +43,7 @@ public sealed class EngineExportTests : IDisposable
     }
 
     [Fact]
-    public async Task Eam_and_engine_metrics_of_one_model_agree()
+    public async Task EamAndEngineMetricsOfOneModelAgree()
     {
         var document = TwoSpaces();
         var model = await Export(Open(document));

@@ -17,7 +17,7 @@ public sealed class RevitDocumentServiceTests : IDisposable
     private RevitDocumentService Service() => new(_log.GetLoggerForTag("Revit"));
 
     [Fact]
-    public async Task Save_writes_the_copy_over_an_earlier_file_and_the_document_takes_its_path()
+    public async Task SaveWritesTheCopyOverAnEarlierFileAndTheDocumentTakesItsPath()
     {
         var document = TwoSpaces("Project1");
         Open(document);
@@ -37,7 +37,7 @@ public sealed class RevitDocumentServiceTests : IDisposable
     [InlineData(true, " ", SaveAsErrorType.InvalidFilePath)]
     [InlineData(true, "missing/house.rvt", SaveAsErrorType.SaveOperationFailed)]
     [InlineData(false, "other.rvt", SaveAsErrorType.NoActiveDocument)]
-    public async Task Save_failures_leave_the_document_where_it_was(bool withDocument, string name, SaveAsErrorType error)
+    public async Task SaveFailuresLeaveTheDocumentWhereItWas(bool withDocument, string name, SaveAsErrorType error)
     {
         var document = withDocument ? TwoSpaces("Project1") : null;
         Open(document);
@@ -52,7 +52,7 @@ public sealed class RevitDocumentServiceTests : IDisposable
     }
 
     [Fact]
-    public async Task Without_a_document_the_info_is_empty()
+    public async Task WithoutADocumentTheInfoIsEmpty()
     {
         Open(null);
         using var service = Service();

@@ -29,7 +29,7 @@ public class WallFootprintIndexTests
     }
 
     [Fact]
-    public void Walls_without_a_width_or_a_curve_are_left_out() => Assert.Equal(2, Index.WallCount);
+    public void WallsWithoutAWidthOrACurveAreLeftOut() => Assert.Equal(2, Index.WallCount);
 
     [Theory]
     [InlineData(5, 0, 5, true)]

@@ -23,7 +23,7 @@ public sealed class EngineStepTests : IDisposable
     public void Dispose() => Directory.Delete(_dir, true);
 
     [Fact]
-    public async Task Generate_then_export_complete_and_write_the_cdm_beside_the_saved_copy()
+    public async Task GenerateThenExportCompleteAndWriteTheCdmBesideTheSavedCopy()
     {
         var uiApp = Open(TwoSpaces());
         var log = NullInternalLog.NewUiLog();
@@ -49,7 +49,7 @@ public sealed class EngineStepTests : IDisposable
     }
 
     [Fact]
-    public async Task Generate_on_a_document_without_spaces_does_not_complete()
+    public async Task GenerateOnADocumentWithoutSpacesDoesNotComplete()
     {
         var uiApp = Open(Empty());
         var log = NullInternalLog.NewUiLog();

@@ -42,7 +42,7 @@ public class StepViewModelTests
     private static readonly LevelDto L1 = new(1, "Level 1", 0, true), L2 = new(2, "Level 2", 3, true);
 
     [Fact]
-    public async Task CheckLevels_AllLevelsHavePlans_SucceedsWithoutCreating()
+    public async Task CheckLevelsAllLevelsHavePlansSucceedsWithoutCreating()
     {
         var log = NullInternalLog.NewUiLog();
         var levels = new FakeLevels
@@ -66,7 +66,7 @@ public class StepViewModelTests
     }
 
     [Fact]
-    public async Task CheckLevels_MissingPlans_AreCreatedAndTheNewTotalLogged()
+    public async Task CheckLevelsMissingPlansAreCreatedAndTheNewTotalLogged()
     {
         var log = NullInternalLog.NewUiLog();
         var levels = new FakeLevels
@@ -99,7 +99,7 @@ public class StepViewModelTests
     [Theory]
     [InlineData(false, false, "Error creating floor plans: no view type")]
     [InlineData(true, true, "Error: no view type")]
-    public async Task Start_RaisesStartedFirst_AndSetsIsCompletedOnlyFromAResult(bool queryThrows, bool completedAfter, string lastLog)
+    public async Task StartRaisesStartedFirstAndSetsIsCompletedOnlyFromAResult(bool queryThrows, bool completedAfter, string lastLog)
     {
         var log = NullInternalLog.NewUiLog();
         var levels = new FakeLevels { Levels = { L1 }, Missing = { L1 } };
@@ -155,7 +155,7 @@ public class StepViewModelTests
     }
 
     [Fact]
-    public async Task CheckRoomsSpaces_CreatesMissingRoomsAndSpaces_AndCountsAssociatedSpaces()
+    public async Task CheckRoomsSpacesCreatesMissingRoomsAndSpacesAndCountsAssociatedSpaces()
     {
         var log = NullInternalLog.NewUiLog();
         var service = new FakeRoomsAndSpaces();
@@ -180,7 +180,7 @@ public class StepViewModelTests
     }
 
     [Fact]
-    public async Task CheckRoomsSpaces_AnyServiceError_FailsTheStepWithItsMessage()
+    public async Task CheckRoomsSpacesAnyServiceErrorFailsTheStepWithItsMessage()
     {
         var log = NullInternalLog.NewUiLog();
         var step = new CheckRoomsSpacesStepViewModel(new FakeRoomsAndSpaces { SpaceError = new InvalidOperationException("no level") }, log) { IsCompleted = true };

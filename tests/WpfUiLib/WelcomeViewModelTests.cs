@@ -76,7 +76,7 @@ public class WelcomeViewModelTests
     [Theory]
     [InlineData(LoginResult.InteractiveLoginRequired, LogLevel.Default, "You are not already logged in. Please log in.")]
     [InlineData(LoginResult.Failed, LogLevel.Error, "We couldn't sign you in. Please verify your network connection and try again.")]
-    public async Task StartupCheck_WithoutSession_LeavesUserLoggedOutAndBeginDisabled(LoginResult result, LogLevel level, string message)
+    public async Task StartupCheckWithoutSessionLeavesUserLoggedOutAndBeginDisabled(LoginResult result, LogLevel level, string message)
     {
         var auth = new FakeAuth(new LoginAuthResult(false, result), LicenceResult.Invalid);
         var vm = NewViewModel(auth);
@@ -95,7 +95,7 @@ public class WelcomeViewModelTests
     [InlineData(LicenceResult.UserNotAuthenticated, LogLevel.Error, "Failed to re-authenticate user. Please log in again.")]
     [InlineData(LicenceResult.Invalid, LogLevel.Warning, "This add-in requires an active licence. To buy one, register your interest here. To use an existing licence, update it or contact your administrator.")]
     [InlineData(LicenceResult.FailedToCheck, LogLevel.Error, "An error occurred when trying to check your licence. Please check your internet connection and try again.")]
-    public async Task StartupCheck_LicenceRefused_KeepsBeginDisabledAndLogsWhy(LicenceResult refusal, LogLevel level, string message)
+    public async Task StartupCheckLicenceRefusedKeepsBeginDisabledAndLogsWhy(LicenceResult refusal, LogLevel level, string message)
     {
         var vm = NewViewModel(new FakeAuth(new LoginAuthResult(true, LoginResult.Success), refusal));
 
@@ -112,7 +112,7 @@ public class WelcomeViewModelTests
     // Begin is run through its command directly: the licence double never grants, so the button
     // itself stays disabled.
     [Fact]
-    public async Task Begin_EditThisModel_RaisesBeginRequestedWithoutSaving()
+    public async Task BeginEditThisModelRaisesBeginRequestedWithoutSaving()
     {
         var document = new FakeDocument(new SaveAsResult(true));
         var dialog = new FakeDialog(_ => "/models/unused.rvt");
@@ -130,7 +130,7 @@ public class WelcomeViewModelTests
     }
 
     [Fact]
-    public async Task Begin_CreateCopy_SavesChosenPathThenRaisesBeginRequested()
+    public async Task BeginCreateCopySavesChosenPathThenRaisesBeginRequested()
     {
         var document = new FakeDocument(new SaveAsResult(true));
         var vm = NewViewModel(NoLicence(), document, new FakeDialog(info => Path.ChangeExtension(info.Path, null) + "_copy.rvt"));
@@ -148,7 +148,7 @@ public class WelcomeViewModelTests
     [Theory]
     [InlineData(false, LogLevel.Warning, "Save as a copy has been cancelled.")]
     [InlineData(true, LogLevel.Error, "An error occurred when trying to show the Save Copy As dialog.")]
-    public async Task Begin_CreateCopy_CancelledOrFailedDialog_NeitherSavesNorBegins(bool dialogThrows, LogLevel level, string message)
+    public async Task BeginCreateCopyCancelledOrFailedDialogNeitherSavesNorBegins(bool dialogThrows, LogLevel level, string message)
     {
         var document = new FakeDocument(new SaveAsResult(true));
         var vm = NewViewModel(NoLicence(), document, new FakeDialog(_ => dialogThrows ? throw new InvalidOperationException("no window") : null));
@@ -168,7 +168,7 @@ public class WelcomeViewModelTests
     [InlineData(SaveAsErrorType.FileAlreadyExists, "Failed to save a copy of the model - file already exists. Please select a different file name or location.")]
     [InlineData(SaveAsErrorType.SaveOperationFailed, "Failed to save the copy of the model. Please try again.")]
     [InlineData(null, "An unknown error occurred while trying to save a copy of the model. Please try again.")]
-    public async Task Begin_CreateCopy_SaveError_LogsItsMessageAndDoesNotBegin(SaveAsErrorType? error, string message)
+    public async Task BeginCreateCopySaveErrorLogsItsMessageAndDoesNotBegin(SaveAsErrorType? error, string message)
     {
         var vm = NewViewModel(NoLicence(), new FakeDocument(new SaveAsResult(false, error)), new FakeDialog(_ => "/models/copy.rvt"));
         int begun = 0;

@@ -50,7 +50,7 @@ public class CeilingNotchFillerTests
     [Theory]
     [InlineData(300, true)]   // both sides within 600 mm: the missing square is filled
     [InlineData(800, false)]  // sides longer than 600 mm: the corner stays
-    public void Fill_closes_a_corner_notch_only_within_the_size_limit(double size, bool filled)
+    public void FillClosesACornerNotchOnlyWithinTheSizeLimit(double size, bool filled)
     {
         var input = new[] { CornerNotched(size) };
 
@@ -70,7 +70,7 @@ public class CeilingNotchFillerTests
     [Theory]
     [InlineData(1000, true)]   // 400 × 1000 mm slot, 0.4 m²: filled as an edge pocket
     [InlineData(2800, false)]  // 400 × 2800 mm slot, 1.12 m²: over the area limit, stays
-    public void Fill_closes_a_narrow_edge_slot_only_within_the_area_limit(double depth, bool filled)
+    public void FillClosesANarrowEdgeSlotOnlyWithinTheAreaLimit(double depth, bool filled)
     {
         // A 6 m × 3 m ceiling with a 400 mm wide slot cut up from the middle of its bottom edge;
         // the slot's inner corners are too deep for the corner rule.
@@ -85,7 +85,7 @@ public class CeilingNotchFillerTests
     }
 
     [Fact]
-    public void Fill_leaves_a_notch_that_another_ceiling_occupies()
+    public void FillLeavesANotchThatAnotherCeilingOccupies()
     {
         var input = new[] { CornerNotched(300) };
         var neighbour = new[] { Square(2700, 2700, 300) };
@@ -94,7 +94,7 @@ public class CeilingNotchFillerTests
     }
 
     [Fact]
-    public void Fill_keeps_an_opening_inside_the_outline_while_filling_a_notch()
+    public void FillKeepsAnOpeningInsideTheOutlineWhileFillingANotch()
     {
         // Outline with a 300 mm corner notch and a 300 mm square opening in its middle.
         var input = new[] { CornerNotched(300), Loop(1350, 1350, 1350, 1650, 1650, 1650, 1650, 1350) };

@@ -13,7 +13,7 @@ public class RoomsAndSpacesFunctionsTests
     [InlineData(10, 0, 0, true)]    // on the box's corner
     [InlineData(10.01, 5, 0, false)]
     [InlineData(5, -0.01, 0, false)]
-    public void IsPointInBoxXY_tests_plan_position_only(double x, double y, double z, bool inside)
+    public void IsPointInBoxXYTestsPlanPositionOnly(double x, double y, double z, bool inside)
     {
         var box = new BoundingBoxXYZ { Min = new XYZ(0, 0, 0), Max = new XYZ(10, 10, 1) };
 

@@ -18,7 +18,7 @@ public class SpaceDividerStamperTests
             halfWidthMm / MmPerFoot, z + 10);
 
     [Fact]
-    public void BuildChains_joins_collinear_walls_across_a_gap_whatever_their_direction_and_height()
+    public void BuildChainsJoinsCollinearWallsAcrossAGapWhateverTheirDirectionAndHeight()
     {
         // Two walls on y = 1 m: one drawn east, one drawn west on another storey, 1 m apart,
         // half-widths 100 and 102 mm.
@@ -36,7 +36,7 @@ public class SpaceDividerStamperTests
     [InlineData(0, 0, 0, 2000, 100, 0, 5000, 0, 3000, 100, 1)]            // north and south on x = 0: one axis
     [InlineData(0, 0, 2000, 0, 100, 3000, 0, 5000, 0, 200, 2)]            // half-widths 100 and 200 mm
     [InlineData(0, 0, 2000, 0, 100, 3000, 50, 5000, 50, 100, 2)]          // axes 50 mm apart
-    public void BuildChains_splits_walls_by_axis_and_half_width(
+    public void BuildChainsSplitsWallsByAxisAndHalfWidth(
         double ax0, double ay0, double ax1, double ay1, double aHalf,
         double bx0, double by0, double bx1, double by1, double bHalf, int expected)
     {
@@ -46,7 +46,7 @@ public class SpaceDividerStamperTests
     }
 
     [Fact]
-    public void BuildChains_ignores_curved_and_sub_10mm_centrelines()
+    public void BuildChainsIgnoresCurvedAndSub10mmCentrelines()
     {
         var arc = Arc.Create(new XYZ(0, 0, 0), new XYZ(10, 0, 0), new XYZ(5, 5, 0));
         var walls = new[] { new SnapWall(arc, 0.3, 10), Wall(0, 0, 5, 0, 100) };
