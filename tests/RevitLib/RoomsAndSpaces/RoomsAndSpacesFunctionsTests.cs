@@ -20,3 +20,24 @@ public class RoomsAndSpacesFunctionsTests
         Assert.Equal(inside, RoomsAndSpacesFunctions.IsPointInBoxXY(new XYZ(x, y, z), box));
     }
 }
+
+public class FindAnchorLevelForVoidTests
+{
+    // Levels at 0, 10, 20 and 30 ft; those at 0 and 20 ft have a floor. A void is anchored to the
+    // highest floorless level at or below its top face (0.1 ft tolerance), else the lowest above it.
+    [Theory]
+    [InlineData(25, 10)]
+    [InlineData(9.95, 10)]
+    [InlineData(5, 10)]
+    [InlineData(35, 30)]
+    public void PicksTheHighestFloorlessLevelBelowElseTheLowestAbove(double topFaceZ, double expected)
+    {
+        var document = new Document(new Autodesk.Revit.ApplicationServices.Application("2026"), "Levels");
+        var levels = new[] { 0.0, 10, 20, 30 }.Select(e => Level.Create(document, e)).ToList();
+
+        var anchor = RoomsAndSpacesFunctions.FindAnchorLevelForVoid(levels, topFaceZ, l => l.Elevation % 20 == 0);
+
+        Assert.Equal(expected, anchor!.Elevation);
+        Assert.Null(RoomsAndSpacesFunctions.FindAnchorLevelForVoid(levels, topFaceZ, _ => true));
+    }
+}
