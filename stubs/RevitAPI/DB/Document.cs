@@ -86,8 +86,8 @@ public class Document
     public Space? GetSpaceAtPoint(XYZ point, Phase phase) =>
         _elements.Values.OfType<Space>().FirstOrDefault(s => s.PhaseId == phase.Id && s.Contains(point));
 
-    // The stand-in has no plan topology engine: it finds no closed circuits on any level.
-    public PlanTopology get_PlanTopology(Level level, Phase phase) => new();
+    // The regions that the walls on the level enclose; walls are in every phase.
+    public PlanTopology get_PlanTopology(Level level, Phase phase) => new(level);
 
     public bool LoadFamily(string filename, out Family family)
     {

@@ -1,6 +1,8 @@
 // Stand-in for Revit's RevitAPI.dll (Autodesk.Revit.DB, .Architecture, .Mechanical, .Creation):
 // rooms, spaces and their creation. Not Revit: written from this project's callers only. A room or
 // space has an area once it is placed and bounded: its boundary is kept as loops of points in plan.
+// A level's plan topology comes from the location lines of the walls on it, which join where they
+// meet at their ends or where one wall ends on another (a T-junction).
 using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.DB.Mechanical;
 
@@ -34,17 +36,17 @@ namespace Autodesk.Revit.DB
         internal virtual double TopZ => BottomZ;
 
         internal bool Contains(XYZ point) =>
-            Area > 0 && point.Z >= BottomZ && point.Z <= TopZ && ContainsInPlan(point);
+            Area > 0 && point.Z >= BottomZ && point.Z <= TopZ && InPlan(Boundary!, point.X, point.Y);
 
-        private bool ContainsInPlan(XYZ q)
+        internal static bool InPlan(IList<IList<XYZ>> loops, double x, double y)
         {
             bool inside = false;
-            foreach (var loop in Boundary!)
+            foreach (var loop in loops)
             {
                 for (int i = 0, j = loop.Count - 1; i < loop.Count; j = i++)
                 {
-                    if ((loop[i].Y > q.Y) != (loop[j].Y > q.Y) &&
-                        q.X < (loop[j].X - loop[i].X) * (q.Y - loop[i].Y) / (loop[j].Y - loop[i].Y) + loop[i].X)
+                    if ((loop[i].Y > y) != (loop[j].Y > y) &&
+                        x < (loop[j].X - loop[i].X) * (y - loop[i].Y) / (loop[j].Y - loop[i].Y) + loop[i].X)
                         inside = !inside;
                 }
             }
@@ -54,7 +56,7 @@ namespace Autodesk.Revit.DB
         internal static double PlanArea(IList<IList<XYZ>> loops) =>
             Math.Abs(LoopArea(loops[0])) - loops.Skip(1).Sum(l => Math.Abs(LoopArea(l)));
 
-        private static double LoopArea(IList<XYZ> loop) =>
+        internal static double LoopArea(IList<XYZ> loop) =>
             Enumerable.Range(0, loop.Count).Sum(i => loop[i].X * loop[(i + 1) % loop.Count].Y - loop[(i + 1) % loop.Count].X * loop[i].Y) / 2;
     }
 
@@ -72,12 +74,124 @@ namespace Autodesk.Revit.DB
         public Curve GetCurve() => _curve;
     }
 
-    // The stand-in has no plan topology engine, so a topology holds no circuits.
+    // A level's plan topology: one circuit for each region that the location lines of the level's
+    // walls enclose. Walls join where they meet at their ends, or where one wall's end lies on another
+    // wall (a T-junction); walls that only cross each other do not join there. The outer, unbounded
+    // side is no circuit, and walls that enclose nothing add none. A group of walls that stands free
+    // inside a region is a hole in its outline.
     public class PlanTopology
     {
-        internal PlanTopology() { }
+        private const double Tolerance = 1e-6;
 
-        public PlanCircuitSet Circuits { get; } = new(new List<PlanCircuit>());
+        internal PlanTopology(Level level)
+        {
+            var walls = level.Document.Elements.OfType<Wall>()
+                .Where(w => w.LevelId == level.Id && w.Location is LocationCurve)
+                .Select(w => ((LocationCurve)w.Location!).Curve.Tessellate().Select(p => new UV(p.X, p.Y)).ToList())
+                .ToList();
+            var ends = walls.SelectMany(w => new[] { w[0], w[^1] }).ToList();
+
+            // The plan graph: the walls' pieces, split where another wall ends on them, with coincident points merged.
+            var points = new List<UV>();
+            var next = new List<HashSet<int>>();
+            int Vertex(UV p)
+            {
+                int i = points.FindIndex(q => (q - p).GetLength() < Tolerance);
+                if (i >= 0) return i;
+                points.Add(p);
+                next.Add([]);
+                return points.Count - 1;
+            }
+            foreach (var wall in walls)
+            {
+                for (int k = 1; k < wall.Count; k++)
+                {
+                    UV a = wall[k - 1], d = wall[k] - a;
+                    double length = d.GetLength();
+                    var stops = ends
+                        .Where(e => Math.Abs((e.U - a.U) * d.V - (e.V - a.V) * d.U) / length < Tolerance)
+                        .Select(e => ((e.U - a.U) * d.U + (e.V - a.V) * d.V) / (length * length))
+                        .Where(t => t * length > Tolerance && (1 - t) * length > Tolerance)
+                        .Append(1).Order()
+                        .Select(t => Vertex(new UV(a.U + d.U * t, a.V + d.V * t)));
+                    int from = Vertex(a);
+                    foreach (int to in stops.Where(to => to != from))
+                    {
+                        next[from].Add(to);
+                        next[to].Add(from);
+                        from = to;
+                    }
+                }
+            }
+
+            // Walls that end free enclose nothing: they are dropped, piece by piece.
+            for (int i; (i = next.FindIndex(n => n.Count == 1)) >= 0;)
+            {
+                next[next[i].Single()].Remove(i);
+                next[i].Clear();
+            }
+
+            var group = new int[points.Count];
+            void Label(int v, int g)
+            {
+                group[v] = g;
+                foreach (int w in next[v].Where(w => group[w] == 0)) Label(w, g);
+            }
+            for (int v = 0, g = 0; v < points.Count; v++)
+                if (group[v] == 0) Label(v, ++g);
+
+            // Each face is traced with it on the left, turning as far right as it can at each point:
+            // a region runs anticlockwise, the outside of a group of walls clockwise.
+            var around = next.Select((n, v) => n.OrderBy(w => Math.Atan2(points[w].V - points[v].V, points[w].U - points[v].U)).ToList()).ToList();
+            var traced = new HashSet<(int, int)>();
+            var regions = new List<(int Group, IList<XYZ> Outline, double Area, List<IList<XYZ>> Holes)>();
+            var outsides = new List<(int Group, IList<XYZ> Outline)>();
+            foreach (var (u0, v0) in around.SelectMany((n, u) => n.Select(v => (u, v))).ToList())
+            {
+                var face = new List<XYZ>();
+                for (var (u, v) = (u0, v0); traced.Add((u, v));)
+                {
+                    face.Add(new XYZ(points[u].U, points[u].V, level.Elevation));
+                    var n = around[v];
+                    (u, v) = (v, n[(n.IndexOf(u) + n.Count - 1) % n.Count]);
+                }
+                if (face.Count == 0) continue;
+                double area = SpatialElement.LoopArea(face);
+                if (area > Tolerance) regions.Add((group[u0], face, area, []));
+                else if (area < -Tolerance) outsides.Add((group[u0], face));
+            }
+
+            // The outside of a group of walls is a hole in the smallest region of another group around it.
+            foreach (var outside in outsides)
+            {
+                XYZ p = outside.Outline[0];
+                regions.Where(r => r.Group != outside.Group && SpatialElement.InPlan([r.Outline], p.X, p.Y))
+                    .OrderBy(r => r.Area).Take(1).ToList().ForEach(r => r.Holes.Add(outside.Outline));
+            }
+
+            Circuits = new(regions.Select(r =>
+            {
+                IList<IList<XYZ>> boundary = [r.Outline, .. r.Holes];
+                return new PlanCircuit(level, boundary, PointInside(boundary));
+            }).ToList());
+        }
+
+        public PlanCircuitSet Circuits { get; }
+
+        // Halfway across the widest gap between the heights of the region's corners, the middle of the
+        // widest stretch of that line that lies inside the region.
+        private static UV PointInside(IList<IList<XYZ>> loops)
+        {
+            var heights = loops.SelectMany(l => l).Select(p => p.Y).Distinct().Order().ToList();
+            var (low, high) = heights.Zip(heights.Skip(1)).MaxBy(g => g.Second - g.First);
+            double y = (low + high) / 2;
+            var xs = loops.SelectMany(l => l.Select((p, i) => (p, q: l[(i + 1) % l.Count])))
+                .Where(e => (e.p.Y > y) != (e.q.Y > y))
+                .Select(e => e.p.X + (y - e.p.Y) * (e.q.X - e.p.X) / (e.q.Y - e.p.Y))
+                .Order().ToList();
+            var (left, right) = xs.Where((_, i) => i % 2 == 0).Zip(xs.Where((_, i) => i % 2 == 1)).MaxBy(s => s.Second - s.First);
+            return new UV((left + right) / 2, y);
+        }
     }
 
     public class PlanCircuitSet(IList<PlanCircuit> circuits) : IEnumerable<PlanCircuit>
@@ -179,21 +293,17 @@ namespace Autodesk.Revit.Creation
 
         // One space in each closed circuit of the level's plan.
         public ICollection<ElementId> NewSpaces2(Level level, Phase phase, View view) =>
-            _document.get_PlanTopology(level, phase).Circuits
-                .Select(c =>
-                {
-                    Space space = NewSpace(level, phase, c.GetPointInside());
-                    space.Boundary = c.Boundary;
-                    return space.Id;
-                })
-                .ToList();
+            _document.get_PlanTopology(level, phase).Circuits.Select(c => NewSpace(level, phase, c.GetPointInside()).Id).ToList();
 
-        // A new space is placed at the point; it has no area until a boundary encloses it.
+        // A new space is placed at the point and takes the outline of the level's circuit around it;
+        // outside every circuit it has no area until a boundary encloses it.
         public Space NewSpace(Level level, Phase phase, UV point)
         {
             var space = _document.Add(new Space(phase.Id));
             space.LevelId = level.Id;
             space.Location = new LocationPoint(new XYZ(point.U, point.V, level.Elevation));
+            space.Boundary = _document.get_PlanTopology(level, phase).Circuits
+                .FirstOrDefault(c => SpatialElement.InPlan(c.Boundary, point.U, point.V))?.Boundary;
             return space;
         }
 
