@@ -1,8 +1,9 @@
 // Stand-in for Revit's RevitAPI.dll (Autodesk.Revit.DB, .Architecture, .Mechanical, .Creation):
 // rooms, spaces and their creation. Not Revit: written from this project's callers only. A room or
 // space has an area once it is placed and bounded: its boundary is kept as loops of points in plan.
-// A level's plan topology comes from the location lines of the walls on it, which join where they
-// meet at their ends or where one wall ends on another (a T-junction).
+// A level's plan topology comes from the location lines of the walls that cut its computation plane
+// (a wall without a bounding box counts on its own level), which join where they meet at their ends or
+// where one wall ends on another (a T-junction). A new room or space reaches 10 ft above its level.
 using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.DB.Mechanical;
 
@@ -74,19 +75,22 @@ namespace Autodesk.Revit.DB
         public Curve GetCurve() => _curve;
     }
 
-    // A level's plan topology: one circuit for each region that the location lines of the level's
-    // walls enclose. Walls join where they meet at their ends, or where one wall's end lies on another
-    // wall (a T-junction); walls that only cross each other do not join there. The outer, unbounded
-    // side is no circuit, and walls that enclose nothing add none. A group of walls that stands free
-    // inside a region is a hole in its outline.
+    // A level's plan topology: one circuit for each region that the location lines of the walls enclose
+    // whose bounding box spans the level's computation plane (its elevation plus its room computation
+    // height); a wall without a bounding box counts on its own level. Walls join where they meet at
+    // their ends, or where one wall's end lies on another wall (a T-junction); walls that only cross
+    // each other do not join there. The outer, unbounded side is no circuit, and walls that enclose
+    // nothing add none. A group of walls that stands free inside a region is a hole in its outline.
     public class PlanTopology
     {
         private const double Tolerance = 1e-6;
 
         internal PlanTopology(Level level)
         {
+            double plane = level.Elevation + level.get_Parameter(BuiltInParameter.LEVEL_ROOM_COMPUTATION_HEIGHT)!.AsDouble();
             var walls = level.Document.Elements.OfType<Wall>()
-                .Where(w => w.LevelId == level.Id && w.Location is LocationCurve)
+                .Where(w => w.get_BoundingBox(null) is { } box ? box.Min.Z <= plane && box.Max.Z > plane : w.LevelId == level.Id)
+                .Where(w => w.Location is LocationCurve)
                 .Select(w => ((LocationCurve)w.Location!).Curve.Tessellate().Select(p => new UV(p.X, p.Y)).ToList())
                 .ToList();
             var ends = walls.SelectMany(w => new[] { w[0], w[^1] }).ToList();
@@ -279,7 +283,10 @@ namespace Autodesk.Revit.Creation
 
         internal Document(DB.Document document) => _document = document;
 
-        public Room NewRoom(Phase phase) => _document.Add(new Room(phase.Id));
+        // A new room or space reaches up to its own level plus a limit offset of 10 ft.
+        private const double DefaultLimitOffset = 10;
+
+        public Room NewRoom(Phase phase) => _document.Add(new Room(phase.Id) { LimitOffset = DefaultLimitOffset });
 
         // Places the room in the circuit: it takes the circuit's level, outline and inside point.
         public Room NewRoom(Room room, PlanCircuit circuit)
@@ -291,15 +298,21 @@ namespace Autodesk.Revit.Creation
             return room;
         }
 
-        // One space in each closed circuit of the level's plan.
-        public ICollection<ElementId> NewSpaces2(Level level, Phase phase, View view) =>
-            _document.get_PlanTopology(level, phase).Circuits.Select(c => NewSpace(level, phase, c.GetPointInside()).Id).ToList();
+        // One space in each closed circuit of the level's plan that holds no bounded space of the level.
+        public ICollection<ElementId> NewSpaces2(Level level, Phase phase, View view)
+        {
+            var spaces = _document.Elements.OfType<Space>().Where(s => s.LevelId == level.Id && s.Area > 0).ToList();
+            return _document.get_PlanTopology(level, phase).Circuits
+                .Select(c => c.GetPointInside())
+                .Where(p => !spaces.Any(s => SpatialElement.InPlan(s.Boundary!, p.U, p.V)))
+                .Select(p => NewSpace(level, phase, p).Id).ToList();
+        }
 
         // A new space is placed at the point and takes the outline of the level's circuit around it;
         // outside every circuit it has no area until a boundary encloses it.
         public Space NewSpace(Level level, Phase phase, UV point)
         {
-            var space = _document.Add(new Space(phase.Id));
+            var space = _document.Add(new Space(phase.Id) { LimitOffset = DefaultLimitOffset });
             space.LevelId = level.Id;
             space.Location = new LocationPoint(new XYZ(point.U, point.V, level.Elevation));
             space.Boundary = _document.get_PlanTopology(level, phase).Circuits
