@@ -321,7 +321,7 @@ public sealed class MteSharedModelConsumer : ISharedModelConsumer, System.IDispo
       {
         // Shade specified as a single polygon
         Polygon polygon = shade.Geometry[0];
-        var poly_loop = GetLoop(polygon.Outline);
+        using var poly_loop = GetLoop(polygon.Outline);
 
         _mbapi.begin_shade(mte_space, poly_loop);
 
@@ -336,7 +336,7 @@ public sealed class MteSharedModelConsumer : ISharedModelConsumer, System.IDispo
 
         foreach (var polygon in shade.Geometry)
         {
-          var poly_loop = GetLoop(polygon.Outline);
+          using var poly_loop = GetLoop(polygon.Outline);
 
           _mbapi.add_polygon(poly_loop);
           CutHoles(polygon.Holes);
@@ -357,7 +357,7 @@ public sealed class MteSharedModelConsumer : ISharedModelConsumer, System.IDispo
 
     foreach (PolyLoop hole in holes)
     {
-      var poly_loop = GetLoop(hole);
+      using var poly_loop = GetLoop(hole);
 
       _mbapi.cut_hole(poly_loop);
     }
