@@ -50,11 +50,12 @@ namespace UtilityLib.Auth.Authentication
                     .WithB2CAuthority(_authority)
                     .WithRedirectUri("http://localhost")
                     .WithLogging(_msalLogger);
-                _application = builder.Build();
+                var application = builder.Build();
                 var cacheHelper = await MsalCacheHelper.CreateAsync(cacheStorageProperties);
                 // Registering after Build but before any token call ensures the first lookup sees
-                // cached accounts.
-                cacheHelper.RegisterCache(_application.UserTokenCache);
+                // cached accounts; the instance is kept only once its cache is attached.
+                cacheHelper.RegisterCache(application.UserTokenCache);
+                _application = application;
             }
             
             return _application;
@@ -94,11 +95,19 @@ namespace UtilityLib.Auth.Authentication
                     systemWebViewOptions.HtmlMessageError = await File.ReadAllTextAsync(failureFilePath, cancellationToken);
                 }
 
-                authenticationResult = await application
-                    .AcquireTokenInteractive(_scopes)
-                    .WithClaims(e.Claims)
-                    .WithSystemWebViewOptions(systemWebViewOptions)
-                    .ExecuteAsync(cancellationToken);
+                // A cancelled or failed browser sign-in is a failure result too.
+                try
+                {
+                    authenticationResult = await application
+                        .AcquireTokenInteractive(_scopes)
+                        .WithClaims(e.Claims)
+                        .WithSystemWebViewOptions(systemWebViewOptions)
+                        .ExecuteAsync(cancellationToken);
+                }
+                catch (Exception)
+                {
+                    return new LoginAuthResultWithToken(false, LoginResult.Failed, string.Empty);
+                }
             }
             catch (Exception)
             {
