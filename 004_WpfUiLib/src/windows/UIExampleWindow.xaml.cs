@@ -35,18 +35,18 @@ namespace WpfUiLib.windows
 		/// </summary>
 		private async void BtnTest_Click(object sender, RoutedEventArgs e)
 		{
-			// Awaited outside the try, so a failing call is not reported in the output box.
-			string currentDocument = (await documentService.GetDocumentInfoAsync()).Path;
-
-			// A null or empty path is treated as no open document.
-			if (string.IsNullOrEmpty(currentDocument))
-			{
-				AppendOutput("No document is loaded");
-				return;
-			}
-
+			// Awaited inside the try, so a failing call is reported in the output box.
 			try
 			{
+				string currentDocument = (await documentService.GetDocumentInfoAsync()).Path;
+
+				// A null or empty path is treated as no open document.
+				if (string.IsNullOrEmpty(currentDocument))
+				{
+					AppendOutput("No document is loaded");
+					return;
+				}
+
 				AppendOutput($"Current document: {currentDocument}");
 			}
 			catch (System.Exception ex)
