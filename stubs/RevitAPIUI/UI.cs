@@ -111,7 +111,7 @@ namespace Autodesk.Revit.UI
         public void Close() => _uiDocument.Close(ViewId);
     }
 
-    public enum PostableCommand { Copy }
+    public enum PostableCommand { TileViews }
 
     public class RevitCommandId
     {

@@ -83,7 +83,7 @@ public class EamServiceTests
         Assert.Equal(ViewName, uiDoc.ActiveView!.Name);
         Assert.Equal(new[] { plan.Name, other3D.Name, ViewName, "IXRARIX Analytical Spaces Schedule", "IXRARIX Analytical Surfaces Schedule" }.Order(),
             uiDoc.GetOpenUIViews().Select(v => document.GetElement(v.ViewId)!.Name).Order());
-        Assert.Equal(PostableCommand.Copy, Assert.Single(uiApp.PostedCommands).Command);
+        Assert.Equal(PostableCommand.TileViews, Assert.Single(uiApp.PostedCommands).Command);
         // The floor plan cannot be closed: that is logged, and the step goes on.
         Assert.Contains(_log.Lines, l => l.Level == "Warning" && l.Message.Contains("failed to close"));
     }

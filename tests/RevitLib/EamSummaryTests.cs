@@ -17,6 +17,7 @@ public sealed class EamSummaryTests : IDisposable
         var document = TwoSpaces();
         await EamSharedModelProducerTests.Generate(Open(document));
         var file = Path.Combine(_dir, "eam.json");
+        Autodesk.Revit.DB.Analysis.EnergyDataSettings.GetFromDocument(document).CoreOffset = 10;
 
         Assert.True(EamSummary.Write(document, file));
 
@@ -25,6 +26,7 @@ public sealed class EamSummaryTests : IDisposable
         Assert.Equal(["settings", "location", "model", "spaces", "shades", "constructions"], root.EnumerateObject().Select(p => p.Name));
         Assert.Equal(("OST_MEPSpaces", 3.0), (root.GetProperty("settings").GetProperty("exportCategory").GetString(),
             Math.Round(root.GetProperty("settings").GetProperty("elevation").GetDouble(), 9)));
+        Assert.Equal(3.048, root.GetProperty("settings").GetProperty("coreOffset").GetDouble(), 9);
         var spaces = root.GetProperty("spaces").EnumerateArray().ToList();
         Assert.Equal(["Office", "Store"], spaces.Select(s => s.GetProperty("source").GetProperty("name").GetString()));
         Assert.Equal(30, spaces[0].GetProperty("volume").GetDouble(), 9);

@@ -339,9 +339,10 @@ public static class EamServiceFunctions
         uiDoc.RefreshActiveView();
 
         RevitCommandId postableCommandId =
-            RevitCommandId.LookupPostableCommandId(PostableCommand.Copy);
-        // The Copy command is posted only when Revit reports it can be posted; a posted command
-        // runs after the current external command returns.
+            RevitCommandId.LookupPostableCommandId(PostableCommand.TileViews);
+        // The Tile Views command, which arranges the open views side by side, is posted only when
+        // Revit reports it can be posted; a posted command runs after the current external command
+        // returns.
         if (uiApp.CanPostCommand(postableCommandId))
         {
             uiApp.PostCommand(postableCommandId);

@@ -163,9 +163,7 @@ namespace RevitLib.Services
             writer.WriteString("buildingOperatingSchedule", settings.BuildingOperatingSchedule.ToString());
             writer.WriteString("buildingType", settings.BuildingType.ToString());
             writer.WriteString("buildingTypeId", settings.BuildingTypeId.ToString());
-            // Written as the stored number with no unit conversion, unlike the length settings
-            // around it.
-            writer.WriteNumber("coreOffset", settings.CoreOffset);
+            writer.WriteNumber("coreOffset", settings.CoreOffset.ToSI(UnitTypeId.Meters));
             writer.WriteBoolean("dividePerimeter", settings.DividePerimeter);
             // The category id value is cast to BuiltInCategory so that the enum name is written
             // rather than the raw number.

@@ -17,6 +17,7 @@ public static class UnitTypeId
     public static ForgeTypeId SquareMeters { get; } = new(0.3048 * 0.3048);
     public static ForgeTypeId SquareMillimeters { get; } = new(304.8 * 304.8);
     public static ForgeTypeId CubicMeters { get; } = new(0.3048 * 0.3048 * 0.3048);
+    public static ForgeTypeId CubicMillimeters { get; } = new(304.8 * 304.8 * 304.8);
     public static ForgeTypeId Degrees { get; } = new(180 / Math.PI);
     public static ForgeTypeId WattsPerSquareMeterKelvin { get; } = new(1);
     public static ForgeTypeId SquareMeterKelvinsPerWatt { get; } = new(1);

@@ -14,7 +14,7 @@ namespace RevitLib.Services.RoomsAndSpaces
         public static double MmToInternal(double mm) => UnitUtils.ConvertToInternalUnits(mm, UnitTypeId.Millimeters);
         public static double InternalToMm(double internalUnits) => UnitUtils.ConvertFromInternalUnits(internalUnits, UnitTypeId.Millimeters);
         public static double InternalToMm2(double internalUnits) => UnitUtils.ConvertFromInternalUnits(internalUnits, UnitTypeId.SquareMillimeters);
-        public static double InternalToMm3(double cuft) => UnitUtils.ConvertFromInternalUnits(cuft, UnitTypeId.CubicMeters);
+        public static double InternalToMm3(double cuft) => UnitUtils.ConvertFromInternalUnits(cuft, UnitTypeId.CubicMillimeters);
 
         public static Level? FindAnchorLevelForVoid(IEnumerable<Level> allLevels, double topFaceZ, Func<Level, bool> levelHasFloor, double tolerance = 0.1)
         {
@@ -225,7 +225,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             {
                 List<XYZ> loopPts = new List<XYZ>();
                 foreach (Edge edge in loop)
-                    loopPts.AddRange(edge.Tessellate());
+                    loopPts.AddRange(edge.AsCurveFollowingFace(face).Tessellate());
 
                 for (int i = 0, j = loopPts.Count - 1; i < loopPts.Count; j = i++)
                 {
@@ -251,7 +251,7 @@ namespace RevitLib.Services.RoomsAndSpaces
             return inside;
         }
 
-        public static (double topZ, bool isRoof) ClassifyUpperHit(Document doc, (double BottomZ, ElementId HostElementId) hit)
+        public static (double topZ, bool isCeiling) ClassifyUpperHit(Document doc, (double BottomZ, ElementId HostElementId) hit)
         {
             Element? hostElement = doc.GetElement(hit.HostElementId);
             long? hostCategoryId = hostElement?.Category?.Id.Value;

@@ -178,7 +178,7 @@ namespace RevitLib.Services.RoomsAndSpaces
 
         public const string VoidSpaceName = "Ceiling Void";
         public const string OccupiedSpaceName = "Occupied Space";
-        public const string VoidGridSpaceName = "Grid Space";
+        public const string VoidGridSpaceName = "Ceiling Void Grid Space";
         public const string OccupiedGridSpaceName = "Grid Space";
         private const string SpaceTagFamilyFileName = "SpaceTag.rfa";
         public static readonly bool UseHitLevelForUpperLimit = false;
@@ -245,8 +245,8 @@ namespace RevitLib.Services.RoomsAndSpaces
         // Name field decides.
         private static MepSpaceKind InferSpaceKind(Space space)
         {
-            // Any name that starts with "Ceiling Void", ignoring case, counts as a void.
-            // Grid-sampled voids named "Grid Space" are therefore reported as occupied.
+            // Any name that starts with "Ceiling Void", ignoring case, counts as a void; grid-sampled
+            // voids are named "Ceiling Void Grid Space" so they count too.
             var name = space.Name;
             if (name?.StartsWith(VoidSpaceName, StringComparison.OrdinalIgnoreCase) == true)
             {
